@@ -1,0 +1,261 @@
+// A small replacement for the outside control library that the samples import, written from
+// its callers: what bars, groups and pages have in common.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using LidorSystems.Collector.Style;
+
+namespace LidorSystems.Collector
+{
+	/// <summary>
+	/// A painted container with a visual style, a theme switch, a border and transparency. With
+	/// StyleFromParent on, it takes its visual style, theme and style from the collector control
+	/// that holds it.
+	/// </summary>
+	public abstract class CollectorControl : Control, ISupportInitialize
+	{
+		private VisualStyle visualStyle = VisualStyle.Default;
+		private bool useTheme;
+		private BorderStyle borderStyle = BorderStyle.FixedSingle;
+		private int transparency;
+		private bool transparentMode;
+		private bool styleFromParent;
+		private Image image;
+		private ImageList imageList;
+		private bool shown = true, layoutHiding;
+		internal bool Initializing;
+
+		protected CollectorControl()
+		{
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
+				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+		}
+
+		public VisualStyle VisualStyle
+		{
+			get { return visualStyle; }
+			set { visualStyle = value; Restyle(); }
+		}
+
+		public bool UseTheme
+		{
+			get { return useTheme; }
+			set { useTheme = value; Restyle(); }
+		}
+
+		public BorderStyle BorderStyle
+		{
+			get { return borderStyle; }
+			set { borderStyle = value; Restyle(); }
+		}
+
+		/// <summary>How much of what lies behind shows through, 0 to 100, while TransparentMode is on.</summary>
+		public int Transparency
+		{
+			get { return transparency; }
+			set { transparency = Math.Max(0, Math.Min(100, value)); Invalidate(); }
+		}
+
+		public bool TransparentMode
+		{
+			get { return transparentMode; }
+			set
+			{
+				transparentMode = value;
+				BackColor = value ? Color.Transparent : Color.Empty;
+				Invalidate();
+			}
+		}
+
+		public bool StyleFromParent
+		{
+			get { return styleFromParent; }
+			set { styleFromParent = value; Restyle(); }
+		}
+
+		/// <summary>The image of the header.</summary>
+		public Image Image
+		{
+			get { return image; }
+			set { image = value; Invalidate(); }
+		}
+
+		public ImageList ImageList
+		{
+			get { return imageList; }
+			set { imageList = value; Restyle(); }
+		}
+
+		/// <summary>The control this one takes its style from, while StyleFromParent is on.</summary>
+		internal CollectorControl StyleParent
+		{
+			get
+			{
+				if (!styleFromParent)
+					return null;
+				Control parent = Parent;
+				if (parent is AutoHideBar.AutoHidePanel)
+					parent = ((AutoHideBar.AutoHidePanel)parent).ParentBar;
+				return parent as CollectorControl;
+			}
+		}
+
+		internal VisualStyle CurrentVisualStyle
+		{
+			get { return StyleParent != null ? StyleParent.CurrentVisualStyle : visualStyle; }
+		}
+
+		internal bool CurrentUseTheme
+		{
+			get { return StyleParent != null ? StyleParent.CurrentUseTheme : useTheme; }
+		}
+
+		internal abstract ContainerStyle CurrentStyle { get; }
+
+		/// <summary>The colour scheme in force: the parent's while StyleFromParent is on.</summary>
+		internal virtual ColorScheme CurrentScheme
+		{
+			get { return StyleParent != null ? StyleParent.CurrentScheme : CurrentStyle.ColorScheme; }
+		}
+
+		internal ImageList CurrentImageList
+		{
+			get
+			{
+				if (imageList != null)
+					return imageList;
+				CollectorControl parent = Parent as CollectorControl;
+				return parent != null ? parent.CurrentImageList : null;
+			}
+		}
+
+		internal Palette Palette
+		{
+			get { return Painter.GetPalette(CurrentVisualStyle, CurrentUseTheme, CurrentScheme); }
+		}
+
+		/// <summary>The alpha of this control's own fills: opaque unless TransparentMode lets the back show through.</summary>
+		internal int Alpha
+		{
+			get { return transparentMode ? 255 * (100 - transparency) / 100 : 255; }
+		}
+
+		internal int BorderWidth
+		{
+			get { return Painter.BorderWidth(borderStyle); }
+		}
+
+		internal Image ImageAt(int index)
+		{
+			ImageList list = CurrentImageList;
+			return list != null && index >= 0 && index < list.Images.Count ? list.Images[index] : null;
+		}
+
+		/// <summary>Lays this control and its collector children out again and repaints them.</summary>
+		internal void Restyle()
+		{
+			PerformLayout();
+			Invalidate(true);
+			foreach (Control child in Controls)
+				if (child is CollectorControl)
+					((CollectorControl)child).Restyle();
+		}
+
+		internal void OnStyleChanged(object sender, EventArgs e)
+		{
+			Restyle();
+		}
+
+		/// <summary>Whether the control's owner wants it shown; a layout may still hide it.</summary>
+		internal bool Shown
+		{
+			get { return shown; }
+		}
+
+		/// <summary>Shows or hides the control for a layout without changing what its owner asked for.</summary>
+		internal void ShowByLayout(bool show)
+		{
+			layoutHiding = true;
+			Visible = show && shown;
+			layoutHiding = false;
+		}
+
+		protected override void SetVisibleCore(bool value)
+		{
+			if (!layoutHiding)
+				shown = value;
+			base.SetVisibleCore(value);
+		}
+
+		public void BeginInit()
+		{
+			Initializing = true;
+		}
+
+		public void EndInit()
+		{
+			Initializing = false;
+			OnInitialized();
+			Restyle();
+		}
+
+		/// <summary>Runs at EndInit, once the designer has set every property.</summary>
+		internal virtual void OnInitialized()
+		{
+		}
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			Restyle();
+		}
+
+		/// <summary>Fills the back in the style's background fill, over what shows through in TransparentMode.</summary>
+		protected void PaintBack(PaintEventArgs e, Color light, Color dark, BackgroundStyle fill)
+		{
+			Painter.Fill(e.Graphics, ClientRectangle, light, dark, fill, Alpha);
+			if (BackgroundImage != null)
+				using (TextureBrush brush = new TextureBrush(BackgroundImage))
+					e.Graphics.FillRectangle(brush, ClientRectangle);
+		}
+
+		/// <summary>
+		/// Moves the controls to their new bounds, in steps when animate is on (Slow, Normal, Fast),
+		/// at once otherwise.
+		/// </summary>
+		internal static void MoveTo(IDictionary<Control, Rectangle> targets, bool animate, AnimationSpeed speed)
+		{
+			if (animate)
+			{
+				int steps = speed == AnimationSpeed.Slow ? 16 : speed == AnimationSpeed.Fast ? 4 : 8;
+				Dictionary<Control, Rectangle> from = new Dictionary<Control, Rectangle>();
+				foreach (Control c in targets.Keys)
+					from[c] = c.Bounds;
+				for (int i = 1; i < steps; i++)
+				{
+					foreach (KeyValuePair<Control, Rectangle> t in targets)
+					{
+						Rectangle a = from[t.Key], b = t.Value;
+						t.Key.SetBounds(a.X + (b.X - a.X) * i / steps, a.Y + (b.Y - a.Y) * i / steps,
+							a.Width + (b.Width - a.Width) * i / steps, a.Height + (b.Height - a.Height) * i / steps);
+					}
+					foreach (Control c in targets.Keys)
+						c.Update();
+					if (targets.Count > 0)
+						foreach (Control c in targets.Keys)
+						{
+							if (c.Parent != null) c.Parent.Update();
+							break;
+						}
+					Thread.Sleep(15);
+				}
+			}
+			foreach (KeyValuePair<Control, Rectangle> t in targets)
+				if (t.Key.Bounds != t.Value)
+					t.Key.Bounds = t.Value;
+		}
+	}
+}

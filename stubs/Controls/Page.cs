@@ -1,0 +1,108 @@
+// A small replacement for the outside control library that the samples import, written from
+// its callers: a page of a group, or a styled panel on its own.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LidorSystems.Collector.Style;
+
+namespace LidorSystems.Collector
+{
+	/// <summary>
+	/// A page of a Group: the group shows it when it is the selected page and gives it a tab with
+	/// its caption and its ImageIndex image. On its own a page is a panel painted in its style.
+	/// </summary>
+	public class Page : CollectorControl
+	{
+		private PageStyle style;
+		private object tableObject;
+		private int imageIndex = -1;
+		private ContainerImage containerImage;
+
+		public Page()
+		{
+			style = new PageStyle();
+			style.Changed += OnStyleChanged;
+			ContainerImage = new ContainerImage();
+			containerImage.Parent = this;
+		}
+
+		public PageStyle Style
+		{
+			get { return style; }
+			set
+			{
+				if (style != null) style.Changed -= OnStyleChanged;
+				style = value;
+				if (style != null) style.Changed += OnStyleChanged;
+				Restyle();
+			}
+		}
+
+		/// <summary>Data the application keeps with the page.</summary>
+		public object TableObject
+		{
+			get { return tableObject; }
+			set { tableObject = value; }
+		}
+
+		/// <summary>The image of the page's tab in its group's ImageList; -1 for none.</summary>
+		public int ImageIndex
+		{
+			get { return imageIndex; }
+			set { imageIndex = value; RestyleGroup(); }
+		}
+
+		/// <summary>An image drawn on the page's background.</summary>
+		public ContainerImage ContainerImage
+		{
+			get { return containerImage; }
+			set
+			{
+				if (containerImage != null) containerImage.Changed -= OnStyleChanged;
+				containerImage = value;
+				if (containerImage != null) containerImage.Changed += OnStyleChanged;
+				Invalidate();
+			}
+		}
+
+		/// <summary>The page style in force: the group's page style while StyleFromParent is on.</summary>
+		internal PageStyle CurrentPageStyle
+		{
+			get
+			{
+				Group group = Parent as Group;
+				if (StyleFromParent && group != null && group.CurrentGroupStyle.PageStyle != null)
+					return group.CurrentGroupStyle.PageStyle;
+				return style ?? new PageStyle();
+			}
+		}
+
+		internal override ContainerStyle CurrentStyle
+		{
+			get { return CurrentPageStyle; }
+		}
+
+		private void RestyleGroup()
+		{
+			if (Parent is Group)
+				((Group)Parent).Restyle();
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			RestyleGroup();
+		}
+
+		protected override void OnPaintBackground(PaintEventArgs e)
+		{
+			if (TransparentMode)
+				base.OnPaintBackground(e);
+			Palette palette = Palette;
+			PaintBack(e, palette.BackLight, palette.Back, CurrentPageStyle.BackgroundStyle);
+			if (containerImage != null)
+				containerImage.Draw(e.Graphics, ClientRectangle);
+			Painter.DrawBorder(e.Graphics, ClientRectangle, BorderStyle, palette.Border);
+		}
+	}
+}
