@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +28,46 @@ namespace Tests
 		public static void Click(object form, string handler)
 		{
 			Call(form, handler, form, EventArgs.Empty);
+		}
+
+		/// <summary>The event names the form's log shows, in order.</summary>
+		public static string[] Log(object form, string list = "eventList")
+		{
+			ListView log = Field<ListView>(form, list);
+			string[] rows = new string[log.Items.Count];
+			for (int i = 0; i < rows.Length; i++)
+				rows[i] = log.Items[i].Text;
+			return rows;
+		}
+
+		/// <summary>Presses and releases the left button at a point of a control, as a click does.</summary>
+		public static void ClickAt(Control c, Point p)
+		{
+			Mouse(c, "OnMouseDown", p);
+			Mouse(c, "OnMouseUp", p);
+		}
+
+		/// <summary>Drags with the left button from one point of a control to another.</summary>
+		public static void Drag(Control c, Point from, Point to)
+		{
+			Mouse(c, "OnMouseDown", from);
+			Mouse(c, "OnMouseMove", new Point((from.X + to.X) / 2, (from.Y + to.Y) / 2));
+			Mouse(c, "OnMouseMove", to);
+			Mouse(c, "OnMouseUp", to);
+		}
+
+		public static void Mouse(Control c, string what, Point p)
+		{
+			typeof(Control).GetMethod(what, All).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+		}
+
+		/// <summary>The centre of a header or tab-strip button of a bar or group, by its glyph.</summary>
+		public static Point Button(Control c, char glyph)
+		{
+			foreach (KeyValuePair<Rectangle, char> b in (List<KeyValuePair<Rectangle, char>>)c.GetType().GetField("buttons", All).GetValue(c))
+				if (b.Value == glyph)
+					return new Point(b.Key.X + b.Key.Width / 2, b.Key.Y + b.Key.Height / 2);
+			throw new InvalidOperationException("no button " + glyph);
 		}
 
 		/// <summary>Shows the form (so Load runs), pumps its events, runs the test body, then closes it.</summary>
