@@ -43,7 +43,7 @@ namespace LidorSystems.Collector
 		private readonly Dictionary<Page, Rectangle> tabs = new Dictionary<Page, Rectangle>();
 		private object hot, pressed;
 		private Point pressPoint;
-		private bool dragging, moving;
+		private bool dragging, moving, revealSelected;
 		private AnchorStyles resizing;
 
 		public event CancelableCollectorEventHandler GroupExpanding, GroupCollapsing, GroupClosing, PageAdding, PageRemoving, PageClosing;
@@ -70,7 +70,7 @@ namespace LidorSystems.Collector
 				if (value == selectedPage || (value != null && !pages.Contains(value)))
 					return;
 				selectedPage = value;
-				firstTab = Math.Min(firstTab, Math.Max(0, pages.IndexOf(value)));
+				revealSelected = true;
 				Restyle();
 				OnSelectedPageChanged(new CollectorEventArgs(value));
 			}
@@ -501,7 +501,7 @@ namespace LidorSystems.Collector
 			}
 			if (!scroll)
 				firstTab = 0;
-			else if (selectedPage != null)
+			else if (selectedPage != null && revealSelected)
 			{
 				int selected = pages.IndexOf(selectedPage);
 				if (selected < firstTab)
@@ -510,6 +510,7 @@ namespace LidorSystems.Collector
 					while (firstTab < selected && SpanOf(sizes, firstTab, selected, spacing) > room)
 						firstTab++;
 			}
+			revealSelected = false;
 			int pos = 2;
 			for (int i = firstTab; i < count; i++)
 			{
