@@ -267,7 +267,7 @@ namespace LidorSystems.Collector
 					g.DrawImage(image, new Rectangle(r.X, r.Y, 16, 16));
 					r = Across ? Rectangle.FromLTRB(r.X + 18, r.Y, r.Right, r.Bottom) : Rectangle.FromLTRB(r.X, r.Y + 18, r.Right, r.Bottom);
 				}
-				Painter.DrawText(g, tab.Value.Text, style.Font, palette.HeaderText, r, StringAlignment.Near);
+				Painter.DrawText(g, tab.Value.Text, style.Font, palette.HeaderText, r, StringAlignment.Near, !Across);
 			}
 		}
 

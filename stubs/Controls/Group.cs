@@ -625,7 +625,7 @@ namespace LidorSystems.Collector
 					}
 					Rectangle r = tab.Value;
 					Image image = ImageAt(page.ImageIndex);
-					bool across = r.Width >= r.Height;
+					bool across = Side == TabOrientation.Top || Side == TabOrientation.Bottom;
 					if (image != null)
 					{
 						g.DrawImage(image, across ? new Rectangle(r.X + gs.PagePadding, r.Y + (r.Height - 16) / 2, 16, 16)
@@ -634,7 +634,7 @@ namespace LidorSystems.Collector
 					}
 					else
 						r = across ? Rectangle.Inflate(r, -gs.PagePadding, 0) : Rectangle.Inflate(r, 0, -gs.PagePadding);
-					Painter.DrawText(g, page.Text, selected ? new Font(gs.Font, FontStyle.Bold) : gs.Font, page.Enabled ? palette.Text : SystemColors.GrayText, r, StringAlignment.Near);
+					Painter.DrawText(g, page.Text, selected ? new Font(gs.Font, FontStyle.Bold) : gs.Font, page.Enabled ? palette.Text : SystemColors.GrayText, r, StringAlignment.Near, !across);
 				}
 				foreach (KeyValuePair<Rectangle, char> b in buttons)
 					if (stripRect.Contains(b.Key))
