@@ -42,7 +42,8 @@ namespace LidorSystems.Collector
 		private readonly List<KeyValuePair<Rectangle, char>> buttons = new List<KeyValuePair<Rectangle, char>>();
 		private readonly Dictionary<Page, Rectangle> tabs = new Dictionary<Page, Rectangle>();
 		private object hot, pressed;
-		private Point pressPoint;
+		private Point pressPoint, pressScreen;
+		private Rectangle pressBounds;
 		private bool dragging, moving, revealSelected;
 		private AnchorStyles resizing;
 
@@ -685,6 +686,8 @@ namespace LidorSystems.Collector
 			if (e.Button != MouseButtons.Left)
 				return;
 			pressPoint = e.Location;
+			pressScreen = PointToScreen(e.Location);
+			pressBounds = Bounds;
 			pressed = HitTest(e.Location);
 			resizing = EdgeAt(e.Location);
 			if (IsWindow)
@@ -701,14 +704,15 @@ namespace LidorSystems.Collector
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
+			Point screen = PointToScreen(e.Location);
+			int dx = screen.X - pressScreen.X, dy = screen.Y - pressScreen.Y;
 			if (e.Button == MouseButtons.Left && resizing != AnchorStyles.None)
 			{
-				Rectangle b = Bounds;
-				Point p = Parent.PointToClient(PointToScreen(e.Location));
-				int left = (resizing & AnchorStyles.Left) != 0 ? Math.Min(p.X, b.Right - 60) : b.Left;
-				int top = (resizing & AnchorStyles.Top) != 0 ? Math.Min(p.Y, b.Bottom - CollapsedHeight) : b.Top;
-				int right = (resizing & AnchorStyles.Right) != 0 ? Math.Max(p.X, b.Left + 60) : b.Right;
-				int bottom = (resizing & AnchorStyles.Bottom) != 0 ? Math.Max(p.Y, b.Top + CollapsedHeight) : b.Bottom;
+				Rectangle b = pressBounds;
+				int left = (resizing & AnchorStyles.Left) != 0 ? Math.Min(b.Left + dx, b.Right - 60) : b.Left;
+				int top = (resizing & AnchorStyles.Top) != 0 ? Math.Min(b.Top + dy, b.Bottom - CollapsedHeight) : b.Top;
+				int right = (resizing & AnchorStyles.Right) != 0 ? Math.Max(b.Right + dx, b.Left + 60) : b.Right;
+				int bottom = (resizing & AnchorStyles.Bottom) != 0 ? Math.Max(b.Bottom + dy, b.Top + CollapsedHeight) : b.Bottom;
 				Bounds = Rectangle.FromLTRB(left, top, right, bottom);
 				return;
 			}
@@ -722,7 +726,7 @@ namespace LidorSystems.Collector
 			}
 			if (moving)
 			{
-				Location = new Point(Left + e.X - pressPoint.X, Top + e.Y - pressPoint.Y);
+				Location = new Point(pressBounds.X + dx, pressBounds.Y + dy);
 				return;
 			}
 			if (dragging)
