@@ -336,7 +336,7 @@ namespace LidorSystems.Collector
 				Dispose();
 		}
 
-		/// <summary>Closes a page unless a PageClosing handler cancels: the page is removed from Pages.</summary>
+		/// <summary>Closes a page unless a PageClosing handler cancels: the page is removed from Pages, and closing the last one closes the group.</summary>
 		public void ClosePage(Page page)
 		{
 			CancelableCollectorEventArgs ce = new CancelableCollectorEventArgs(page);
@@ -345,6 +345,8 @@ namespace LidorSystems.Collector
 				return;
 			pages.Remove(page);
 			if (PageClosed != null) PageClosed(this, new CollectorEventArgs(page));
+			if (pages.Count == 0)
+				Close();
 		}
 
 		private void Press(char button)
@@ -446,7 +448,7 @@ namespace LidorSystems.Collector
 			if (gs.CloseButton) list.Add('x');
 			if (IsWindow && (gs.MaximizeButton || windowState == FormWindowState.Maximized)) list.Add('o');
 			if (IsWindow && (gs.MinimizeButton || windowState == FormWindowState.Minimized)) list.Add('_');
-			if (gs.AutoHideButton) list.Add('p');
+			if (gs.AutoHideButton || autoHide) list.Add('p');
 			bool canExpand = bar != null ? bar.Appearance == ControlAppearance.Vertical || bar.Appearance == ControlAppearance.ToolWindow : !IsWindow;
 			if (gs.ExpandButton && canExpand) list.Add(expanded ? '^' : '~');
 			if (gs.ContextMenuButton) list.Add('v');
@@ -778,7 +780,7 @@ namespace LidorSystems.Collector
 				return;
 			if (IsWindow)
 				Press('o');
-			else if (CurrentGroupStyle.ExpandButton)
+			else
 				Expanded = !expanded;
 		}
 
