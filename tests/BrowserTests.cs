@@ -60,6 +60,8 @@ namespace Tests
 				Assert.Equal(2, Docs(f).Pages.Count);
 				Page page = Docs(f).Pages[1];
 				Assert.Equal("Document 2", page.Text);
+				Assert.Same(page, Docs(f).SelectedPage);
+				Assert.Equal("http://www.samplevendor.example", BrowserOf(Docs(f).Pages[0]).LocationURL);
 				Assert.True(Docs(f).TabStrip);
 				Assert.Equal("http://www.samplevendor.example/products/collector", BrowserOf(page).LocationURL);
 				Assert.Equal("http://www.samplevendor.example/products/collector", Sample.Field<TextBox>(f, "textBoxAddress").Text);

@@ -120,9 +120,10 @@ namespace LidorSystems.Collector
 			return ce.Cancel;
 		}
 
+		/// <summary>A group shows its first page; a document group or tab control shows each page added to it.</summary>
 		protected override void Added(Page page)
 		{
-			if (group.SelectedPage == null)
+			if (group.SelectedPage == null || (group.ControlType != ControlType.Group && !group.Initializing))
 				group.SelectedPage = page;
 			group.Restyle();
 			group.OnPageAdded(new CollectorEventArgs(page));

@@ -225,13 +225,14 @@ namespace LidorSystems.Collector
 			get { return ParentBar == null && (controlState == (ControlState.Normal | ControlState.TopMost) || windowState != FormWindowState.Normal); }
 		}
 
-		/// <summary>Whether the pages show: when expanded, and always in a bar that lays its groups out by selection or layers.</summary>
+		/// <summary>Whether the pages show: when expanded, always when auto-hidden, and in a bar that lays its groups out by selection or layers.</summary>
 		internal bool Open
 		{
 			get
 			{
 				Bar bar = ParentBar;
-				return expanded || (bar != null && bar.Appearance != ControlAppearance.Vertical && bar.Appearance != ControlAppearance.ToolWindow);
+				return expanded || Parent is AutoHideBar.AutoHidePanel
+					|| (bar != null && bar.Appearance != ControlAppearance.Vertical && bar.Appearance != ControlAppearance.ToolWindow);
 			}
 		}
 
