@@ -48,7 +48,10 @@ namespace LidorSystems.Collector
 				return;
 			items.Add(item);
 			if (!owner.Controls.Contains(item))
+			{
+				Attaching(item);
 				owner.Controls.Add(item);
+			}
 			Added(item);
 		}
 
@@ -94,6 +97,11 @@ namespace LidorSystems.Collector
 
 		/// <summary>Raises the adding or removing event and tells whether a handler cancelled it.</summary>
 		protected abstract bool Cancelled(T item, bool adding);
+		/// <summary>Runs before a new item joins the owner's Controls.</summary>
+		protected virtual void Attaching(T item)
+		{
+		}
+
 		protected abstract void Added(T item);
 		protected abstract void Removed(T item, int index);
 
@@ -118,6 +126,12 @@ namespace LidorSystems.Collector
 			CancelableCollectorEventArgs ce = new CancelableCollectorEventArgs(page);
 			if (adding) group.OnPageAdding(ce); else group.OnPageRemoving(ce);
 			return ce.Cancel;
+		}
+
+		/// <summary>A new page stays hidden until the group's layout shows it.</summary>
+		protected override void Attaching(Page page)
+		{
+			page.ShowByLayout(false);
 		}
 
 		/// <summary>A group shows its first page; a document group or tab control shows each page added to it.</summary>
