@@ -1,0 +1,99 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DockingWindows;
+using LidorSystems.Collector;
+using LidorSystems.Collector.Style;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>004_DockingWindows: docked tool windows, the auto-hide group and the document tabs, through the form's own code.</summary>
+	public class DockingWindowsTests
+	{
+		static Group G(Form1 f, string name) { return Sample.Field<Group>(f, name); }
+
+		[Fact]
+		public void StartUpLaysTheControlsOutByDockAndLayers()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Bar tools = Sample.Field<Bar>(f, "barTools");
+				Assert.Equal(f.ClientSize.Width, tools.Right);
+				Assert.True(G(f, "Group1").Bottom < G(f, "Group2").Top);
+				Assert.Equal(G(f, "Group1").Width, G(f, "Group2").Width);
+				Group docs = G(f, "groupDocuments");
+				Assert.Same(Sample.Field<Page>(f, "Page9"), docs.SelectedPage);
+				Assert.Equal(G(f, "groupEvents").Top, docs.Bottom);
+				Assert.Equal(tools.Left, docs.Right);
+			});
+		}
+
+		[Fact]
+		public void DraggingTheSplitterResizesBothGroups()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Bar tools = Sample.Field<Bar>(f, "barTools");
+				Group top = G(f, "Group1"), bottom = G(f, "Group2");
+				int y = top.Bottom + 2, total = top.Height + bottom.Height;
+				Sample.Drag(tools, new Point(50, y), new Point(50, y + 40));
+				Assert.InRange(top.Bottom - (y + 40), -4, 2);
+				Assert.Equal(total, top.Height + bottom.Height);
+				Assert.True(bottom.Top > top.Bottom);
+			});
+		}
+
+		[Fact]
+		public void TheAutoHideGroupStartsOnAnAutoHideBarAtTheLeftEdge()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group = G(f, "groupAutoHide");
+				AutoHideBar.AutoHidePanel panel = Assert.IsType<AutoHideBar.AutoHidePanel>(group.Parent);
+				Assert.Equal(DockStyle.Left, panel.ParentBar.Dock);
+				Assert.Same(f, panel.ParentBar.Parent);
+				Assert.False(panel.Visible);
+				Sample.ClickAt(panel.ParentBar, new Point(10, 20));
+				Assert.True(panel.Visible);
+				Assert.Equal(panel.ParentBar.Right, panel.Left);
+			});
+		}
+
+		[Fact]
+		public void TurningAutoHideOffDocksTheGroupBackAndOnAgainHidesIt()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group = G(f, "groupAutoHide");
+				int changes = 0;
+				group.AutoHideChanged += (s, e) => changes++;
+				Sample.ClickAt(group, Sample.Button(group, 'p'));
+				Assert.Same(f, group.Parent);
+				Assert.Equal(DockStyle.Left, group.Dock);
+				Assert.Equal(0, group.Left);
+				foreach (Control c in f.Controls)
+					Assert.IsNotType<AutoHideBar>(c);
+				Sample.ClickAt(group, Sample.Button(group, 'p'));
+				Assert.IsType<AutoHideBar.AutoHidePanel>(group.Parent);
+				Assert.Equal(2, changes);
+			});
+		}
+
+		[Fact]
+		public void TheViewMenuSetsTheStyleOfEveryControlAndChecksOnlyItsItem()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Sample.Click(f, "menuItemVS2003_Click");
+				Assert.Equal(VisualStyle.VisualStudio2003, Sample.Field<Bar>(f, "barTools").VisualStyle);
+				Assert.Equal(VisualStyle.VisualStudio2003, G(f, "groupDocuments").VisualStyle);
+				Assert.Equal(VisualStyle.VisualStudio2003, ((AutoHideBar.AutoHidePanel)G(f, "groupAutoHide").Parent).ParentBar.VisualStyle);
+				Assert.True(Sample.Field<MenuItem>(f, "menuItemVS2003").Checked);
+				Assert.False(Sample.Field<MenuItem>(f, "menuItemVS2005").Checked);
+				Assert.False(Sample.Field<MenuItem>(f, "menuItemDefault").Checked);
+				Sample.Click(f, "menuItemUseTheme_Click");
+				Assert.Equal(!Sample.Field<Bar>(f, "barTools").UseTheme, !Sample.Field<MenuItem>(f, "menuItemUseTheme").Checked);
+			});
+		}
+	}
+}
