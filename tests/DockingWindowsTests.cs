@@ -79,6 +79,61 @@ namespace Tests
 			});
 		}
 
+		/// <summary>Drags a group's header to the centre of another control, or to a point of the form.</summary>
+		static void DragTo(Group group, Control target, Point at)
+		{
+			Point screen = target.PointToScreen(at);
+			Sample.Drag(group, new Point(60, 10), group.PointToClient(screen));
+		}
+
+		static Point Centre(Control c) { return new Point(c.Width / 2, c.Height / 2); }
+
+		[Fact]
+		public void DroppingOnADocumentGroupsCentreAddsThePagesAsTabs()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group2 = G(f, "Group2"), docs = G(f, "groupDocuments");
+				DragTo(group2, docs, Centre(docs));
+				Assert.Equal(5, docs.Pages.Count);
+				Assert.Same(Sample.Field<Page>(f, "Page3"), docs.Pages[4]);
+				Assert.True(group2.IsDisposed);
+				Assert.Equal(1, Sample.Field<Bar>(f, "barTools").Groups.Count);
+			});
+		}
+
+		[Fact]
+		public void DroppingOnAnEdgeHintDocksTheGroupThere()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group1 = G(f, "Group1");
+				DragTo(group1, f, new Point(20, f.ClientSize.Height / 2));
+				Assert.Same(f, group1.Parent);
+				Assert.Equal(DockStyle.Left, group1.Dock);
+				Assert.Equal(0, group1.Left);
+			});
+		}
+
+		[Fact]
+		public void DroppingElsewhereFloatsTheGroupOrWithoutAllowFloatChangesNothing()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group1 = G(f, "Group1"), group2 = G(f, "Group2"), events = G(f, "groupEvents");
+				group2.AllowFloat = false;
+				DragTo(group2, events, Centre(events));
+				Assert.Same(Sample.Field<Bar>(f, "barTools"), group2.Parent);
+				DragTo(group1, f, new Point(300, 100));
+				Assert.Same(f, group1.Parent);
+				Assert.Equal(ControlState.Normal | ControlState.TopMost, group1.ControlState);
+				Assert.Equal(new Point(300 - 60, 100 - 10), group1.Location);
+				Rectangle bounds = events.Bounds;
+				DragTo(events, f, new Point(300, 100));
+				Assert.Equal(bounds, events.Bounds);
+			});
+		}
+
 		[Fact]
 		public void TheViewMenuSetsTheStyleOfEveryControlAndChecksOnlyItsItem()
 		{

@@ -42,10 +42,11 @@ namespace LidorSystems.Collector
 		private readonly List<KeyValuePair<Rectangle, char>> buttons = new List<KeyValuePair<Rectangle, char>>();
 		private readonly Dictionary<Page, Rectangle> tabs = new Dictionary<Page, Rectangle>();
 		private object hot, pressed;
-		private Point pressPoint, pressScreen;
+		private Point pressPoint, pressScreen, lastScreen;
 		private Rectangle pressBounds;
 		private bool dragging, moving, revealSelected;
 		private AnchorStyles resizing;
+		private DockDrag docking;
 
 		public event CancelableCollectorEventHandler GroupExpanding, GroupCollapsing, GroupClosing, PageAdding, PageRemoving, PageClosing;
 		public event CollectorEventHandler GroupExpanded, GroupCollapsed, GroupClosed, PageAdded, PageRemoved, PageClosed;
@@ -350,6 +351,62 @@ namespace LidorSystems.Collector
 				Close();
 		}
 
+		/// <summary>Whether a dragged group may be dropped on this one to join it.</summary>
+		internal bool Accepts
+		{
+			get { return dropAllowed && allowDocking != DockPermission.None && acceptType == AcceptType.All; }
+		}
+
+		/// <summary>Takes the group out of its bar or container.</summary>
+		private void Leave()
+		{
+			if (ParentBar != null)
+				ParentBar.Groups.Remove(this);
+			else if (Parent != null)
+				Parent.Controls.Remove(this);
+		}
+
+		/// <summary>Docks the group to an edge of the form, outside the controls docked there before.</summary>
+		internal void DockTo(Control form, DockStyle edge)
+		{
+			Size size = Size;
+			Leave();
+			windowState = FormWindowState.Normal;
+			controlState = ControlState.Normal;
+			Dock = edge;
+			Size = size;
+			form.Controls.Add(this);
+			form.Controls.SetChildIndex(this, form.Controls.Count - 1);
+			Restyle();
+		}
+
+		/// <summary>Floats the group as a window of the form at a point.</summary>
+		internal void FloatIn(Control form, Point location)
+		{
+			Size size = Size;
+			Leave();
+			Dock = DockStyle.None;
+			windowState = FormWindowState.Normal;
+			controlState = ControlState.Normal | ControlState.TopMost;
+			Bounds = new Rectangle(location, size);
+			form.Controls.Add(this);
+			BringToFront();
+			Restyle();
+		}
+
+		/// <summary>Moves every page to another group as its tabs, and leaves.</summary>
+		internal void JoinTo(Group target)
+		{
+			foreach (Page page in pages)
+			{
+				pages.Remove(page);
+				page.StyleFromParent = true;
+				target.Pages.Add(page);
+			}
+			Leave();
+			Dispose();
+		}
+
 		private void Press(char button)
 		{
 			switch (button)
@@ -453,6 +510,7 @@ namespace LidorSystems.Collector
 			bool canExpand = bar != null ? bar.Appearance == ControlAppearance.Vertical || bar.Appearance == ControlAppearance.ToolWindow : !IsWindow;
 			if (gs.ExpandButton && canExpand) list.Add(expanded ? '^' : '~');
 			if (gs.ContextMenuButton) list.Add('v');
+			if (gs.MoveButton) list.Add('m');
 			int x = headerRect.Right - 2;
 			int y = headerRect.Y + (headerRect.Height - ButtonSize) / 2;
 			foreach (char glyph in list)
@@ -707,7 +765,8 @@ namespace LidorSystems.Collector
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			Point screen = PointToScreen(e.Location);
+			// A held button reads the pointer itself: under a pointer grab the event's position can be clipped.
+			Point screen = MouseButtons == MouseButtons.Left ? MousePosition : PointToScreen(e.Location);
 			int dx = screen.X - pressScreen.X, dy = screen.Y - pressScreen.Y;
 			if (e.Button == MouseButtons.Left && resizing != AnchorStyles.None)
 			{
@@ -719,13 +778,21 @@ namespace LidorSystems.Collector
 				Bounds = Rectangle.FromLTRB(left, top, right, bottom);
 				return;
 			}
-			if (e.Button == MouseButtons.Left && pressed is string && !dragging && !moving
+			if (e.Button == MouseButtons.Left && (pressed is string || object.Equals(pressed, 'm')) && !dragging && !moving && docking == null
 				&& (Math.Abs(e.X - pressPoint.X) > 4 || Math.Abs(e.Y - pressPoint.Y) > 4))
 			{
 				if (IsWindow && windowState == FormWindowState.Normal)
 					moving = true;
-				else if (ParentBar != null && allowDrag)
+				else if (ParentBar != null && allowDrag && ParentBar.Appearance != ControlAppearance.Group)
 					dragging = ParentBar.BeginGroupDrag(this);
+				else if (allowDrag && !(Parent is AutoHideBar.AutoHidePanel))
+					docking = DockDrag.Start(this);
+			}
+			if (docking != null)
+			{
+				lastScreen = screen;
+				docking.Over(screen);
+				return;
 			}
 			if (moving)
 			{
@@ -761,6 +828,13 @@ namespace LidorSystems.Collector
 			{
 				dragging = false;
 				ParentBar.DropGroup(this, ParentBar.PointToClient(PointToScreen(e.Location)));
+				return;
+			}
+			if (docking != null)
+			{
+				DockDrag drop = docking;
+				docking = null;
+				drop.Drop(lastScreen, pressPoint);
 				return;
 			}
 			if (was is char && object.Equals(HitTest(e.Location), was))
