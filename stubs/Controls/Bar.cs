@@ -79,13 +79,7 @@ namespace LidorSystems.Collector
 		public BarStyle Style
 		{
 			get { return style; }
-			set
-			{
-				if (style != null) style.Changed -= OnStyleChanged;
-				style = value;
-				if (style != null) style.Changed += OnStyleChanged;
-				Restyle();
-			}
+			set { style = Swap(style, value); }
 		}
 
 		public bool Header { get { return header; } set { header = value; Restyle(); } }

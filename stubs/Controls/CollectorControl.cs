@@ -169,6 +169,15 @@ namespace LidorSystems.Collector
 			Restyle();
 		}
 
+		/// <summary>Follows the changes of a new style instead of the old one, and restyles.</summary>
+		internal T Swap<T>(T old, T value) where T : StyleBase
+		{
+			if (old != null) old.Changed -= OnStyleChanged;
+			if (value != null) value.Changed += OnStyleChanged;
+			Restyle();
+			return value;
+		}
+
 		/// <summary>Whether the control's owner wants it shown; a layout may still hide it.</summary>
 		internal bool Shown
 		{

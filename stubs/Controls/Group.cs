@@ -81,13 +81,7 @@ namespace LidorSystems.Collector
 		public GroupStyle Style
 		{
 			get { return style; }
-			set
-			{
-				if (style != null) style.Changed -= OnStyleChanged;
-				style = value;
-				if (style != null) style.Changed += OnStyleChanged;
-				Restyle();
-			}
+			set { style = Swap(style, value); }
 		}
 
 		public bool Header { get { return header; } set { header = value; Restyle(); } }

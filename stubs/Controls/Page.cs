@@ -29,13 +29,7 @@ namespace LidorSystems.Collector
 		public PageStyle Style
 		{
 			get { return style; }
-			set
-			{
-				if (style != null) style.Changed -= OnStyleChanged;
-				style = value;
-				if (style != null) style.Changed += OnStyleChanged;
-				Restyle();
-			}
+			set { style = Swap(style, value); }
 		}
 
 		/// <summary>Data the application keeps with the page.</summary>
@@ -56,13 +50,7 @@ namespace LidorSystems.Collector
 		public ContainerImage ContainerImage
 		{
 			get { return containerImage; }
-			set
-			{
-				if (containerImage != null) containerImage.Changed -= OnStyleChanged;
-				containerImage = value;
-				if (containerImage != null) containerImage.Changed += OnStyleChanged;
-				Invalidate();
-			}
+			set { containerImage = Swap(containerImage, value); }
 		}
 
 		/// <summary>The page style in force: the group's page style while StyleFromParent is on.</summary>

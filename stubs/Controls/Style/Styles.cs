@@ -232,13 +232,13 @@ namespace LidorSystems.Collector.Style
 		private ImageSize imageSize = ImageSize.Normal;
 		private System.Windows.Forms.Control parent;
 
-		public Image Image { get { return image; } set { Set(ref image, value); Repaint(); } }
-		public ContentAlignment Alignment { get { return alignment; } set { Set(ref alignment, value); Repaint(); } }
-		public int Alpha { get { return alpha; } set { Set(ref alpha, Math.Max(0, Math.Min(255, value))); Repaint(); } }
-		public ImageSize ImageSize { get { return imageSize; } set { Set(ref imageSize, value); Repaint(); } }
+		public Image Image { get { return image; } set { Set(ref image, value); } }
+		public ContentAlignment Alignment { get { return alignment; } set { Set(ref alignment, value); } }
+		public int Alpha { get { return alpha; } set { Set(ref alpha, Math.Max(0, Math.Min(255, value))); } }
+		public ImageSize ImageSize { get { return imageSize; } set { Set(ref imageSize, value); } }
 
 		/// <summary>The page the image is drawn on.</summary>
-		public System.Windows.Forms.Control Parent { get { return parent; } set { parent = value; Repaint(); } }
+		public System.Windows.Forms.Control Parent { get { return parent; } set { parent = value; } }
 
 		private void Repaint()
 		{
