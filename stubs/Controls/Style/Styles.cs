@@ -240,12 +240,6 @@ namespace LidorSystems.Collector.Style
 		/// <summary>The page the image is drawn on.</summary>
 		public System.Windows.Forms.Control Parent { get { return parent; } set { parent = value; } }
 
-		private void Repaint()
-		{
-			if (parent != null)
-				parent.Invalidate();
-		}
-
 		internal void Draw(Graphics g, Rectangle area)
 		{
 			if (image == null)
