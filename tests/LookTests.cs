@@ -105,5 +105,50 @@ namespace Tests
 				Assert.Equal(6, page1.Left);
 			});
 		}
+
+		[Fact]
+		public void StyleFromParentLeavesStyleNullAndTurningItOffCopiesWhatShowed()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Bar bar = Sample.Field<Bar>(f, "barSample");
+				Group group2 = Sample.Field<Group>(f, "group2");
+				Assert.Null(group2.Style);
+				bar.Style.GroupStyle.Orientation = TabOrientation.Bottom;
+				Sample.Field<CheckBox>(f, "styleParent").Checked = false;
+				Assert.NotNull(group2.Style);
+				Assert.Equal(TabOrientation.Bottom, group2.Style.Orientation);
+				Assert.Equal("Bottom", Sample.Field<ComboBox>(f, "orientation").SelectedItem);
+				group2.Style.Orientation = TabOrientation.Left;
+				Assert.Equal(TabOrientation.Bottom, bar.Style.GroupStyle.Orientation);
+				Assert.NotNull(new Group().Style);
+				Sample.Field<CheckBox>(f, "styleParent").Checked = true;
+				Assert.Null(group2.Style);
+			});
+		}
+
+		[Fact]
+		public void ATransparentPageLetsTheFormsTextShowThrough()
+		{
+			Sample.Run<GroupFeatures.Form1>(f =>
+			{
+				Page page1 = Sample.Field<Page>(f, "page1");
+				System.Func<int> dark = () =>
+				{
+					int count = 0;
+					using (Bitmap b = Paint(page1))
+						for (int x = 0; x < b.Width; x++)
+							for (int y = 0; y < b.Height; y++)
+								if (b.GetPixel(x, y).GetBrightness() < 0.3f)
+									count++;
+					return count;
+				};
+				int opaque = dark();
+				Sample.Field<CheckBox>(f, "transparentMode").Checked = true;
+				page1.Transparency = 100;
+				Sample.Field<Group>(f, "groupSample").Transparency = 100;
+				Assert.True(dark() > opaque + 50);
+			});
+		}
 	}
 }

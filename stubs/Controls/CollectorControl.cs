@@ -70,10 +70,22 @@ namespace LidorSystems.Collector
 			}
 		}
 
+		/// <summary>On, the control paints with its parent's style and its own Style is null; off, it gets its own copy of what it showed.</summary>
 		public bool StyleFromParent
 		{
 			get { return styleFromParent; }
-			set { styleFromParent = value; Restyle(); }
+			set
+			{
+				if (value != styleFromParent)
+					StyleSourceChanging(value);
+				styleFromParent = value;
+				Restyle();
+			}
+		}
+
+		/// <summary>Drops the own style when the parent's takes over, or copies the style in force when it stops.</summary>
+		internal virtual void StyleSourceChanging(bool fromParent)
+		{
 		}
 
 		/// <summary>The image of the header.</summary>

@@ -22,6 +22,7 @@ namespace LidorSystems.Collector
 		private PageCollection pages;
 		private Page selectedPage;
 		private GroupStyle style;
+		private readonly GroupStyle fallback = new GroupStyle();
 		private bool header = true, expanded = true, tabStrip = true, animation;
 		private TabMode tabMode = TabMode.AutoSized;
 		private AnimationSpeed animationSpeed = AnimationSpeed.Normal;
@@ -206,13 +207,18 @@ namespace LidorSystems.Collector
 				Bar bar = StyleParent as Bar;
 				if (bar != null && bar.Style != null && bar.Style.GroupStyle != null)
 					return bar.Style.GroupStyle;
-				return style ?? new GroupStyle();
+				return style ?? fallback;
 			}
 		}
 
 		internal override ContainerStyle CurrentStyle
 		{
 			get { return CurrentGroupStyle; }
+		}
+
+		internal override void StyleSourceChanging(bool fromParent)
+		{
+			Style = fromParent ? null : style ?? (GroupStyle)CurrentGroupStyle.Copy();
 		}
 
 		internal bool IsWindow

@@ -14,6 +14,7 @@ namespace LidorSystems.Collector
 	public class Page : CollectorControl
 	{
 		private PageStyle style;
+		private readonly PageStyle fallback = new PageStyle();
 		private object tableObject;
 		private int imageIndex = -1;
 		private ContainerImage containerImage;
@@ -61,13 +62,18 @@ namespace LidorSystems.Collector
 				Group group = Parent as Group;
 				if (StyleFromParent && group != null && group.CurrentGroupStyle.PageStyle != null)
 					return group.CurrentGroupStyle.PageStyle;
-				return style ?? new PageStyle();
+				return style ?? fallback;
 			}
 		}
 
 		internal override ContainerStyle CurrentStyle
 		{
 			get { return CurrentPageStyle; }
+		}
+
+		internal override void StyleSourceChanging(bool fromParent)
+		{
+			Style = fromParent ? null : style ?? (PageStyle)CurrentPageStyle.Copy();
 		}
 
 		private void RestyleGroup()

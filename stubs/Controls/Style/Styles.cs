@@ -40,6 +40,21 @@ namespace LidorSystems.Collector.Style
 		{
 			OnChanged();
 		}
+
+		/// <summary>A deep copy: nested styles are copied too, and the copy tells only its own listeners.</summary>
+		internal StyleBase Copy()
+		{
+			StyleBase copy = (StyleBase)MemberwiseClone();
+			copy.Changed = null;
+			for (Type type = GetType(); type != typeof(StyleBase); type = type.BaseType)
+				foreach (System.Reflection.FieldInfo field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+				{
+					StyleBase child = field.GetValue(this) as StyleBase;
+					if (child != null)
+						field.SetValue(copy, copy.Child(child.Copy()));
+				}
+			return copy;
+		}
 	}
 
 	/// <summary>How one state of a part is filled.</summary>
