@@ -49,12 +49,16 @@ namespace Tests
 		}
 
 		[Fact]
-		public void HeaderOffLetsTheGroupsStartAtTheTop()
+		public void HeaderOffLetsTheGroupsStartAtTheTopAndTheBorderTakesItsWidth()
 		{
 			Sample.Run<Form1>(f =>
 			{
 				Sample.Field<CheckBox>(f, "header").Checked = false;
 				Assert.Equal(2, G(f, "group1").Top);
+				Sample.Field<ComboBox>(f, "borderStyle").SelectedItem = "Fixed3D";
+				Assert.Equal(3, G(f, "group1").Left);
+				Sample.Field<ComboBox>(f, "borderStyle").SelectedItem = "None";
+				Assert.Equal(1, G(f, "group1").Left);
 			});
 		}
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using GroupFeatures;
@@ -157,6 +158,41 @@ namespace Tests
 				Assert.Throws<System.InvalidOperationException>(() => Sample.Button(G(f), 'x'));
 				Sample.Field<CheckBox>(f, "header").Checked = false;
 				Assert.Equal(2 + 1 + 21, P(f, "page1").Top);
+			});
+		}
+
+		[Fact]
+		public void AContainerImageIsDrawnAtItsAlignmentWithItsAlpha()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Page page2 = P(f, "page2");
+				G(f).SelectedPage = page2;
+				Bitmap red = new Bitmap(8, 8);
+				using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
+				page2.ContainerImage.Image = red;
+				page2.ContainerImage.Alpha = 255;
+				page2.ContainerImage.ImageSize = LidorSystems.Collector.Style.ImageSize.Large;
+				using (Bitmap b = new Bitmap(page2.Width, page2.Height))
+				{
+					page2.DrawToBitmap(b, new Rectangle(Point.Empty, page2.Size));
+					Assert.Equal(Color.Red.ToArgb(), b.GetPixel(10, page2.Height - 10).ToArgb());
+					Assert.NotEqual(Color.Red.ToArgb(), b.GetPixel(20, page2.Height - 10).ToArgb());
+				}
+				Sample.Field<TrackBar>(f, "conImageTransparency").Value = 50;
+				Sample.Click(f, "conImageTransparency_Scroll");
+				Assert.Equal(127, page2.ContainerImage.Alpha);
+			});
+		}
+
+		[Fact]
+		public void ThePagePanelRenamesTheSelectedPage()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Sample.Field<TextBox>(f, "pageCaption").Text = "first";
+				Assert.Equal("first", P(f, "page1").Text);
+				Assert.Contains("first", Sample.Field<ComboBox>(f, "selPage").Items.Cast<object>());
 			});
 		}
 	}
