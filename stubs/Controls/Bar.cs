@@ -30,9 +30,8 @@ namespace LidorSystems.Collector
 		private DockHintStyle dockHintStyle = DockHintStyle.VisualStudioA;
 
 		private Rectangle headerRect, stripRect;
-		private readonly List<KeyValuePair<Rectangle, char>> buttons = new List<KeyValuePair<Rectangle, char>>();
 		private readonly Dictionary<Group, Rectangle> tabs = new Dictionary<Group, Rectangle>();
-		private object hot, pressed;
+		private object pressed;
 		private Layer splitting;
 		private Rectangle dropMark;
 		private bool dropAllowed;
@@ -384,14 +383,7 @@ namespace LidorSystems.Collector
 					sizes[i] = Painter.MeasureText(g, group.Text, font).Width + 8 + (group.Image != null || ImageAt(group.ImageIndex) != null ? 18 : 0);
 					total += sizes[i] + (i > 0 ? spacing : 0);
 				}
-			int room = stripRect.Width - 4, gaps = spacing * (count - 1);
-			for (int i = 0; i < count; i++)
-			{
-				if (tabMode == TabMode.Justified)
-					sizes[i] = Math.Max(1, (room - gaps) / count);
-				else if (tabMode == TabMode.Compressed && total > room)
-					sizes[i] = Math.Max(8, (int)((long)sizes[i] * (room - gaps) / Math.Max(1, total - gaps)));
-			}
+			FitTabs(sizes, total, stripRect.Width - 4, spacing, tabMode);
 			int x = stripRect.X + 2;
 			for (int i = 0; i < count; i++)
 			{
@@ -418,29 +410,7 @@ namespace LidorSystems.Collector
 			BarStyle bs = (BarStyle)CurrentStyle;
 			Painter.DrawBorder(g, ClientRectangle, BorderStyle, palette.Border);
 			if (!headerRect.IsEmpty)
-			{
-				bool hover = hot is string;
-				HeaderStateStyle hs = bs.HeaderStyle == null ? null : hover ? bs.HeaderStyle.HoverStyle : bs.HeaderStyle.NormalStyle;
-				Painter.Fill(g, headerRect, hover ? palette.HoverLight : palette.Light, hover ? palette.HoverDark : palette.Dark, hs == null ? null : hs.BackgroundStyle, Alpha);
-				int x = headerRect.X + 3;
-				if (Image != null)
-				{
-					g.DrawImage(Image, new Rectangle(x, headerRect.Y + (headerRect.Height - 16) / 2, 16, 16));
-					x += 19;
-				}
-				int right = headerRect.Right;
-				foreach (KeyValuePair<Rectangle, char> b in buttons)
-					right = Math.Min(right, b.Key.X);
-				Color text = hover ? Color.Black : palette.HeaderText;
-				Painter.DrawText(g, Text, new Font(bs.Font, FontStyle.Bold), text, Rectangle.FromLTRB(x, headerRect.Y, right - 2, headerRect.Bottom), StringAlignment.Near);
-				foreach (KeyValuePair<Rectangle, char> b in buttons)
-				{
-					bool hotButton = hot is char && (char)hot == b.Value;
-					if (hotButton && hs != null && hs.ButtonStyle != null)
-						Painter.Fill(g, b.Key, palette.HoverLight, palette.HoverDark, hs.ButtonStyle.HoverStyle, 255);
-					Painter.DrawGlyph(g, b.Key, b.Value, hotButton ? Color.Black : text, hotButton);
-				}
-			}
+				PaintHeader(g, headerRect, bs.HeaderStyle, false, Image, new Font(bs.Font, FontStyle.Bold));
 			foreach (KeyValuePair<Group, Rectangle> tab in tabs)
 			{
 				bool selected = tab.Key == selectedGroup, hover = hot == tab.Key;
@@ -535,11 +505,5 @@ namespace LidorSystems.Collector
 			}
 		}
 
-		protected override void OnMouseLeave(EventArgs e)
-		{
-			base.OnMouseLeave(e);
-			hot = null;
-			Invalidate();
-		}
 	}
 }

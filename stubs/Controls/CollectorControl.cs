@@ -244,6 +244,80 @@ namespace LidorSystems.Collector
 		}
 
 		/// <summary>
+		/// Fits tab lengths to the room by TabMode: Justified shares it equally, Compressed shrinks
+		/// tabs that don't fit. Tells whether the mode changed the lengths.
+		/// </summary>
+		internal static bool FitTabs(int[] sizes, int total, int room, int spacing, TabMode mode)
+		{
+			int count = sizes.Length, gaps = spacing * (count - 1);
+			if (count == 0 || (mode != TabMode.Justified && (mode != TabMode.Compressed || total <= room)))
+				return false;
+			for (int i = 0; i < count; i++)
+				sizes[i] = mode == TabMode.Justified ? Math.Max(1, (room - gaps) / count)
+					: Math.Max(8, (int)((long)sizes[i] * (room - gaps) / Math.Max(1, total - gaps)));
+			return true;
+		}
+
+		// ---------------------------------------------------------------- header and pointer
+
+		/// <summary>The buttons of the header and tab strip, by glyph (see Painter.DrawGlyph).</summary>
+		internal readonly List<KeyValuePair<Rectangle, char>> buttons = new List<KeyValuePair<Rectangle, char>>();
+
+		/// <summary>What the pointer is over: "header", a button's glyph, or a tab's control.</summary>
+		internal object hot;
+
+		/// <summary>
+		/// Paints a header in its selected, hover or normal state: fill, image, caption and the
+		/// buttons that lie in it.
+		/// </summary>
+		internal void PaintHeader(Graphics g, Rectangle r, HeaderStyle styles, bool selected, Image image, Font font)
+		{
+			Palette palette = Palette;
+			bool hover = hot is string;
+			HeaderStateStyle state = styles == null ? null : selected ? styles.SelectedStyle : hover ? styles.HoverStyle : styles.NormalStyle;
+			Color light = selected ? palette.SelectedLight : hover ? palette.HoverLight : palette.Light;
+			Color dark = selected ? palette.SelectedDark : hover ? palette.HoverDark : palette.Dark;
+			Rectangle fill = r;
+			if (palette.Style == VisualStyle.Classic)
+			{
+				ControlPaint.DrawBorder3D(g, r, Border3DStyle.Raised);
+				fill = Rectangle.Inflate(r, -1, -1);
+			}
+			Painter.Fill(g, fill, light, dark, state == null ? null : state.BackgroundStyle, Alpha);
+			int x = r.X + 3;
+			if (image != null)
+			{
+				g.DrawImage(image, new Rectangle(x, r.Y + (r.Height - 16) / 2, 16, 16));
+				x += 19;
+			}
+			int right = r.Right;
+			foreach (KeyValuePair<Rectangle, char> b in buttons)
+				if (r.Contains(b.Key))
+					right = Math.Min(right, b.Key.X);
+			Color text = selected || hover ? Color.Black : palette.HeaderText;
+			Painter.DrawText(g, Text, font, text, Rectangle.FromLTRB(x, r.Y, right - 2, r.Bottom), StringAlignment.Near);
+			foreach (KeyValuePair<Rectangle, char> b in buttons)
+				if (r.Contains(b.Key))
+					PaintButton(g, b, state == null ? null : state.ButtonStyle, palette, text);
+		}
+
+		/// <summary>Paints a button's glyph, on its hover fill while the pointer is over it; c is a tab's close.</summary>
+		internal void PaintButton(Graphics g, KeyValuePair<Rectangle, char> b, ButtonStyle style, Palette palette, Color color)
+		{
+			bool hover = hot is char && (char)hot == b.Value;
+			if (hover)
+				Painter.Fill(g, b.Key, palette.HoverLight, palette.HoverDark, style == null ? null : style.HoverStyle, 255);
+			Painter.DrawGlyph(g, b.Key, b.Value == 'c' ? 'x' : b.Value, hover ? Color.Black : color, hover);
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			hot = null;
+			Invalidate();
+		}
+
+		/// <summary>
 		/// Moves the controls to their new bounds, in steps when animate is on (Slow, Normal, Fast),
 		/// at once otherwise.
 		/// </summary>

@@ -40,9 +40,8 @@ namespace LidorSystems.Collector
 		// Layout and pointer state.
 		private int expandedHeight, firstTab;
 		private Rectangle headerRect, stripRect, pageRect, restoreBounds;
-		private readonly List<KeyValuePair<Rectangle, char>> buttons = new List<KeyValuePair<Rectangle, char>>();
 		private readonly Dictionary<Page, Rectangle> tabs = new Dictionary<Page, Rectangle>();
-		private object hot, pressed;
+		private object pressed;
 		private Point pressPoint, pressScreen, lastScreen;
 		private Rectangle pressBounds;
 		private bool dragging, moving, revealSelected;
@@ -547,16 +546,7 @@ namespace LidorSystems.Collector
 			}
 			int room = Math.Max(0, length - reserved - 4);
 			bool scroll = false;
-			if (tabMode == TabMode.Justified && count > 0)
-				for (int i = 0; i < count; i++)
-					sizes[i] = Math.Max(1, (room - spacing * (count - 1)) / count);
-			else if (tabMode == TabMode.Compressed && total > room && count > 0)
-			{
-				int gaps = spacing * (count - 1);
-				for (int i = 0; i < count; i++)
-					sizes[i] = Math.Max(8, (int)((long)sizes[i] * (room - gaps) / Math.Max(1, total - gaps)));
-			}
-			else if (total > room && gs.ScrollingButtons)
+			if (!FitTabs(sizes, total, room, spacing, tabMode) && total > room && gs.ScrollingButtons)
 			{
 				scroll = true;
 				room -= 2 * ButtonSize;
@@ -640,31 +630,7 @@ namespace LidorSystems.Collector
 				g.DrawRectangle(pen, BorderWidth, BorderWidth, ClientSize.Width - 2 * BorderWidth - 1, ClientSize.Height - 2 * BorderWidth - 1);
 			Painter.DrawBorder(g, ClientRectangle, BorderStyle, palette.Border);
 			if (!headerRect.IsEmpty)
-			{
-				bool selected = IsSelected, hover = hot is string;
-				HeaderStateStyle hs = gs.HeaderStyle == null ? null : selected ? gs.HeaderStyle.SelectedStyle : hover ? gs.HeaderStyle.HoverStyle : gs.HeaderStyle.NormalStyle;
-				Color light = selected ? palette.SelectedLight : hover ? palette.HoverLight : palette.Light;
-				Color dark = selected ? palette.SelectedDark : hover ? palette.HoverDark : palette.Dark;
-				if (palette.Style == VisualStyle.Classic)
-					ControlPaint.DrawBorder3D(g, headerRect, Border3DStyle.Raised);
-				Painter.Fill(g, palette.Style == VisualStyle.Classic ? Rectangle.Inflate(headerRect, -1, -1) : headerRect, light, dark, hs == null ? null : hs.BackgroundStyle, alpha);
-				int x = headerRect.X + 3;
-				Image image = Image ?? ImageAt(imageIndex);
-				if (image != null)
-				{
-					g.DrawImage(image, new Rectangle(x, headerRect.Y + (headerRect.Height - 16) / 2, 16, 16));
-					x += 19;
-				}
-				int right = buttons.Count > 0 && headerRect.Contains(buttons[buttons.Count - 1].Key) ? buttons[buttons.Count - 1].Key.X : headerRect.Right;
-				foreach (KeyValuePair<Rectangle, char> b in buttons)
-					if (headerRect.Contains(b.Key))
-						right = Math.Min(right, b.Key.X);
-				Color text = selected || hover ? Color.Black : palette.HeaderText;
-				Painter.DrawText(g, Text, gs.Font, text, Rectangle.FromLTRB(x, headerRect.Y, right - 2, headerRect.Bottom), StringAlignment.Near);
-				foreach (KeyValuePair<Rectangle, char> b in buttons)
-					if (headerRect.Contains(b.Key))
-						PaintButton(g, b, hs == null ? null : hs.ButtonStyle, palette, text);
-			}
+				PaintHeader(g, headerRect, gs.HeaderStyle, IsSelected, Image ?? ImageAt(imageIndex), gs.Font);
 			if (!stripRect.IsEmpty && Open)
 			{
 				Painter.Fill(g, stripRect, palette.BackLight, palette.Back, gs.BackgroundStyle, alpha);
@@ -704,14 +670,6 @@ namespace LidorSystems.Collector
 			}
 			if (focusRectangle && ContainsFocus && !headerRect.IsEmpty)
 				ControlPaint.DrawFocusRectangle(g, Rectangle.Inflate(headerRect, -2, -2));
-		}
-
-		private void PaintButton(Graphics g, KeyValuePair<Rectangle, char> b, ButtonStyle bs, Palette palette, Color color)
-		{
-			bool hover = hot is char && (char)hot == b.Value;
-			if (hover)
-				Painter.Fill(g, b.Key, palette.HoverLight, palette.HoverDark, bs == null ? null : bs.HoverStyle, 255);
-			Painter.DrawGlyph(g, b.Key, b.Value == 'c' ? 'x' : b.Value, hover ? Color.Black : color, hover);
 		}
 
 		// ---------------------------------------------------------------- pointer
@@ -839,13 +797,6 @@ namespace LidorSystems.Collector
 			}
 			if (was is char && object.Equals(HitTest(e.Location), was))
 				Press((char)was);
-		}
-
-		protected override void OnMouseLeave(EventArgs e)
-		{
-			base.OnMouseLeave(e);
-			hot = null;
-			Invalidate();
 		}
 
 		protected override void OnDoubleClick(EventArgs e)
