@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using AxSHDocVw;
 using Browser;
@@ -179,6 +180,61 @@ namespace Tests
 				Sample.ClickAt(history, Sample.Button(history, 'p'));
 				Assert.Same(SideBar(f), history.Parent);
 				Assert.Null(panel.ParentBar.Parent);
+			});
+		}
+
+		static void Pin(Group g) { Sample.ClickAt(g, Sample.Button(g, 'p')); }
+
+		[Fact]
+		public void PinningASecondGroupLeavesTheStripBelowTheAddressPanel()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Panel address = Sample.Field<Panel>(f, "panel1");
+				Pin(Sample.Field<Group>(f, "groupHistory"));
+				Group research = Sample.Field<Group>(f, "groupResearch");
+				Pin(research);
+				Assert.Equal(0, address.Left);
+				Assert.True(((AutoHideBar.AutoHidePanel)research.Parent).ParentBar.Top >= address.Bottom);
+			});
+		}
+
+		[Fact]
+		public void AGroupPinnedBackIsLaidOutInItsBarAtOnce()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group research = Sample.Field<Group>(f, "groupResearch");
+				Pin(research);
+				AutoHideBar.AutoHidePanel panel = (AutoHideBar.AutoHidePanel)research.Parent;
+				Sample.Call(panel.ParentBar, "SlideOut", research.SelectedPage);
+				Pin(research);
+				Application.DoEvents();
+				Rectangle shown = research.Bounds;
+				Assert.True(shown.Top > Sample.Field<Group>(f, "groupFavorites").Bottom);
+				SideBar(f).UpdateLayout();
+				Assert.Equal(SideBar(f).RectangleToScreen(research.Bounds), research.RectangleToScreen(research.ClientRectangle));
+				Assert.Equal(research.Bounds, shown);
+			});
+		}
+
+		[Fact]
+		public void ShowingTheBarAgainTakesAnAutoHiddenGroupBackForGood()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group history = Sample.Field<Group>(f, "groupHistory");
+				Pin(history);
+				Sample.ClickAt(SideBar(f), Sample.Button(SideBar(f), 'x'));
+				Assert.False(SideBar(f).Visible);
+				Sample.Click(f, "menuItemViewBar_Click");
+				Assert.True(SideBar(f).Visible);
+				Assert.True(Sample.Field<MenuItem>(f, "menuItemViewBar").Checked);
+				Assert.Equal(3, SideBar(f).Groups.Count);
+				Assert.Same(SideBar(f), history.Parent);
+				Assert.Same(Sample.Field<Group>(f, "groupFavorites"), SideBar(f).SelectedGroup);
+				foreach (Control c in f.Controls)
+					Assert.IsNotType<AutoHideBar>(c);
 			});
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DockingWindows;
@@ -76,6 +77,62 @@ namespace Tests
 				Sample.ClickAt(group, Sample.Button(group, 'p'));
 				Assert.IsType<AutoHideBar.AutoHidePanel>(group.Parent);
 				Assert.Equal(2, changes);
+			});
+		}
+
+		static AutoHideBar.AutoHidePanel PanelOf(Group g) { return Assert.IsType<AutoHideBar.AutoHidePanel>(g.Parent); }
+
+		[Fact]
+		public void ClosingASlidOutGroupTakesItsTabsOffTheStripAndAnEmptyStripGoes()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group = G(f, "groupAutoHide");
+				AutoHideBar strip = PanelOf(group).ParentBar;
+				Sample.ClickAt(strip, new Point(10, 20));
+				Sample.ClickAt(group, Sample.Button(group, 'x'));
+				Assert.True(group.IsDisposed);
+				Assert.Null(strip.Parent);
+				foreach (Control c in f.Controls)
+					Assert.False(c is AutoHideBar || c is AutoHideBar.AutoHidePanel);
+			});
+		}
+
+		[Fact]
+		public void AGroupShowsInItsPanelWhenThePanelsWindowWasMadeWhileHidden()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group = G(f, "groupAutoHide");
+				AutoHideBar.AutoHidePanel panel = PanelOf(group);
+				Assert.NotEqual(IntPtr.Zero, panel.Handle); // as a menu's pointer tracking makes it
+				Sample.ClickAt(panel.ParentBar, new Point(10, 20));
+				Application.DoEvents();
+				Assert.Equal(panel.Handle, Sample.NativeParent(group));
+			});
+		}
+
+		[Fact]
+		public void LeavingAndEnteringTheStripLaysTheGroupOutAtTheSizeItHas()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group = G(f, "groupAutoHide");
+				AutoHideBar strip = PanelOf(group).ParentBar;
+				Sample.ClickAt(strip, new Point(10, 20));
+				int width = PanelOf(group).Width;
+				for (int round = 0; round < 2; round++)
+				{
+					Sample.ClickAt(group, Sample.Button(group, 'p'));
+					Assert.Equal(width, group.Width);
+					Assert.Equal(group.Size, group.ClientSize);
+					Assert.InRange(Sample.Button(group, 'x').X, width - 20, width);
+					Sample.ClickAt(group, Sample.Button(group, 'p'));
+					strip = PanelOf(group).ParentBar;
+					Sample.ClickAt(strip, new Point(10, 20));
+					Assert.Equal(width, PanelOf(group).Width);
+					Assert.Equal(group.Size, group.ClientSize);
+				}
 			});
 		}
 

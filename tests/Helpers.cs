@@ -70,6 +70,12 @@ namespace Tests
 			throw new InvalidOperationException("no button " + glyph);
 		}
 
+		/// <summary>The window a control's window stands in, as the windowing system keeps it.</summary>
+		public static IntPtr NativeParent(Control c)
+		{
+			return (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetParent", All).Invoke(null, new object[] { c.Handle, false });
+		}
+
 		/// <summary>Shows the form (so Load runs), pumps its events, runs the test body, then closes it.</summary>
 		public static void Run<TForm>(Action<TForm> body) where TForm : Form, new()
 		{

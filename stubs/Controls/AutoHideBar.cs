@@ -32,6 +32,22 @@ namespace LidorSystems.Collector
 			{
 				get { return parentBar; }
 			}
+
+			/// <summary>A group that leaves the panel, however it goes, leaves the strip.</summary>
+			protected override void OnControlRemoved(ControlEventArgs e)
+			{
+				base.OnControlRemoved(e);
+				parentBar.Forget((Group)e.Control, this);
+			}
+
+			/// <summary>Under Mono a group's window made before the panel had one stays outside the panel's: it is made anew inside.</summary>
+			protected override void OnHandleCreated(EventArgs e)
+			{
+				base.OnHandleCreated(e);
+				foreach (Control c in Controls)
+					if (c.IsHandleCreated)
+						((Group)c).RecreateWindow();
+			}
 		}
 
 		// Where a group lived before it was auto-hidden.
@@ -40,7 +56,6 @@ namespace LidorSystems.Collector
 			public Control Parent;
 			public Bar Bar;
 			public DockStyle Dock;
-			public Size Size;
 			public int Index;
 		}
 
@@ -65,7 +80,7 @@ namespace LidorSystems.Collector
 			set
 			{
 				outerControl = value;
-				if (value != null && Parent != null && value.Parent == Parent)
+				if (value != null && Parent != null && value.Parent == Parent && Parent.Controls.GetChildIndex(this) > Parent.Controls.GetChildIndex(value))
 					Parent.Controls.SetChildIndex(this, Parent.Controls.GetChildIndex(value));
 			}
 		}
@@ -124,15 +139,15 @@ namespace LidorSystems.Collector
 			home.Parent = parent;
 			home.Bar = bar;
 			home.Dock = group.Dock;
-			home.Size = bar != null ? bar.Size : group.Size;
 			home.Index = parent.Controls.GetChildIndex(group);
 			homes[group] = home;
+			Size size = bar != null ? bar.Size : group.Size;
 			if (bar != null)
 				bar.Groups.Remove(group);
 			parent.Controls.Remove(group);
 			AutoHidePanel panel = new AutoHidePanel(this);
-			panel.Size = home.Size;
-			group.Dock = DockStyle.Fill;
+			panel.Size = size;
+			group.DockAt(DockStyle.Fill, new Rectangle(Point.Empty, size));
 			panel.Controls.Add(group);
 			Parent.Controls.Add(panel);
 			panel.BringToFront();
@@ -140,34 +155,37 @@ namespace LidorSystems.Collector
 			Restyle();
 		}
 
+		/// <summary>Docks a group back home at the size of its panel: in its bar, which stays as the user left it, or at its edge.</summary>
 		private void Release(Group group)
 		{
 			Home home = homes[group];
-			AutoHidePanel panel = (AutoHidePanel)group.Parent;
-			panel.Controls.Remove(group);
+			Size size = group.Parent.Size;
+			group.Parent.Controls.Remove(group);
+			if (home.Bar != null && !home.Bar.IsDisposed)
+				home.Bar.Groups.Add(group);
+			else
+			{
+				group.DockAt(home.Dock, new Rectangle(Point.Empty, size));
+				home.Parent.Controls.Add(group);
+				home.Parent.Controls.SetChildIndex(group, Math.Min(home.Index, home.Parent.Controls.Count - 1));
+			}
+		}
+
+		/// <summary>Takes a group that left its panel off the strip: its tabs and panel go, and an empty strip goes too.</summary>
+		private void Forget(Group group, AutoHidePanel panel)
+		{
+			if (!groups.Remove(group))
+				return;
+			homes.Remove(group);
 			if (open == panel)
 				open = null;
 			Parent.Controls.Remove(panel);
 			panel.Dispose();
-			groups.Remove(group);
-			homes.Remove(group);
-			if (home.Bar != null && !home.Bar.IsDisposed)
-			{
-				group.Dock = DockStyle.None;
-				home.Bar.Groups.Add(group);
-				home.Bar.Show();
-			}
-			else
-			{
-				group.Dock = home.Dock;
-				group.Size = home.Size;
-				home.Parent.Controls.Add(group);
-				home.Parent.Controls.SetChildIndex(group, Math.Min(home.Index, home.Parent.Controls.Count - 1));
-			}
+			group.DockAt(DockStyle.None, group.Bounds);
+			group.AutoHide = false;
 			if (groups.Count == 0)
 			{
-				Control form = Parent;
-				form.Controls.Remove(this);
+				Parent.Controls.Remove(this);
 				timer.Dispose();
 				Dispose();
 			}
@@ -186,7 +204,7 @@ namespace LidorSystems.Collector
 			if (open != null && open != panel)
 				open.Visible = false;
 			open = panel;
-			Size size = homes[group].Size;
+			Size size = panel.Size;
 			Rectangle target;
 			switch (Dock)
 			{

@@ -190,6 +190,18 @@ namespace LidorSystems.Collector
 			return value;
 		}
 
+		/// <summary>
+		/// Docks the control and gives it its bounds. Under Mono a change of Dock puts the bounds
+		/// the control had undocked back without resizing its window, and then ignores bounds equal
+		/// to those: passing through another width brings the window in step.
+		/// </summary>
+		internal void DockAt(DockStyle dock, Rectangle bounds)
+		{
+			Dock = dock;
+			Bounds = new Rectangle(bounds.X, bounds.Y, bounds.Width + 1, bounds.Height);
+			Bounds = bounds;
+		}
+
 		/// <summary>Whether the control's owner wants it shown; a layout may still hide it.</summary>
 		internal bool Shown
 		{

@@ -193,6 +193,12 @@ namespace LidorSystems.Collector
 			}
 		}
 
+		/// <summary>Makes the group's window anew inside its parent's.</summary>
+		internal void RecreateWindow()
+		{
+			RecreateHandle();
+		}
+
 		internal Bar ParentBar
 		{
 			get { return Parent as Bar; }
