@@ -192,6 +192,52 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DockingAtTheTopTakesAShareOfTheHeightThatLeavesTheOthersRoom()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group1 = G(f, "Group1"), docs = G(f, "groupDocuments"), events = G(f, "groupEvents");
+				Bar tools = Sample.Field<Bar>(f, "barTools");
+				DragTo(group1, f, new Point(f.ClientSize.Width / 2, 20));
+				Assert.Equal(DockStyle.Top, group1.Dock);
+				Assert.Equal(new Rectangle(0, 0, f.ClientSize.Width, group1.Height), group1.Bounds);
+				Assert.InRange(group1.Height, 1, (f.ClientSize.Height - events.Height) / 2);
+				Assert.Equal(group1.Bottom, tools.Top);
+				Assert.Equal(f.ClientSize.Height, tools.Bottom);
+				Assert.True(docs.Visible && docs.Top == group1.Bottom && docs.Height > 0);
+				Assert.True(events.Top >= docs.Bottom);
+			});
+		}
+
+		[Fact]
+		public void AGroupDroppedOutsideTheFormFloatsInsideIt()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group2 = G(f, "Group2");
+				DragTo(group2, f, new Point(300, f.ClientSize.Height + 60));
+				Assert.Same(f, group2.Parent);
+				Assert.True(f.ClientRectangle.Contains(group2.Bounds));
+			});
+		}
+
+		[Fact]
+		public void AFloatingGroupFloatsWhereItIsDroppedAndDocksOnAHint()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group1 = G(f, "Group1");
+				DragTo(group1, f, new Point(300, 100));
+				DragTo(group1, f, new Point(200, 150));
+				Assert.Equal(new Point(200 - 60, 150 - 10), group1.Location);
+				DragTo(group1, f, new Point(20, f.ClientSize.Height / 2));
+				Assert.Same(f, group1.Parent);
+				Assert.Equal(DockStyle.Left, group1.Dock);
+				Assert.Equal(0, group1.Left);
+			});
+		}
+
+		[Fact]
 		public void TheViewMenuSetsTheStyleOfEveryControlAndChecksOnlyItsItem()
 		{
 			Sample.Run<Form1>(f =>

@@ -44,7 +44,7 @@ namespace LidorSystems.Collector
 		private object pressed;
 		private Point pressPoint, pressScreen, lastScreen;
 		private Rectangle pressBounds;
-		private bool dragging, moving, revealSelected;
+		private bool dragging, moving, revealSelected, floating;
 		private AnchorStyles resizing;
 		private DockDrag docking;
 
@@ -371,29 +371,36 @@ namespace LidorSystems.Collector
 				Parent.Controls.Remove(this);
 		}
 
-		/// <summary>Docks the group to an edge of the form, outside the controls docked there before.</summary>
+		/// <summary>
+		/// Docks the group to an edge of the form, outside the controls docked there before, taking
+		/// at most half the free space across that edge.
+		/// </summary>
 		internal void DockTo(Control form, DockStyle edge)
 		{
-			Size size = Size;
+			Rectangle free = FreeSpace(form, this);
+			Size size = edge == DockStyle.Left || edge == DockStyle.Right
+				? new Size(Math.Min(Width, free.Width / 2), Height) : new Size(Width, Math.Min(Height, free.Height / 2));
 			Leave();
+			floating = false;
 			windowState = FormWindowState.Normal;
 			controlState = ControlState.Normal;
-			Dock = edge;
-			Size = size;
+			DockAt(edge, new Rectangle(Point.Empty, size));
 			form.Controls.Add(this);
 			form.Controls.SetChildIndex(this, form.Controls.Count - 1);
 			Restyle();
 		}
 
-		/// <summary>Floats the group as a window of the form at a point.</summary>
+		/// <summary>Floats the group as a window of the form at a point, moved into the form's client area where it would leave it.</summary>
 		internal void FloatIn(Control form, Point location)
 		{
 			Size size = Size;
 			Leave();
-			Dock = DockStyle.None;
+			floating = true;
 			windowState = FormWindowState.Normal;
 			controlState = ControlState.Normal | ControlState.TopMost;
-			Bounds = new Rectangle(location, size);
+			Rectangle area = form.ClientRectangle;
+			location = new Point(Math.Max(area.X, Math.Min(location.X, area.Right - size.Width)), Math.Max(area.Y, Math.Min(location.Y, area.Bottom - size.Height)));
+			DockAt(DockStyle.None, new Rectangle(location, size));
 			form.Controls.Add(this);
 			BringToFront();
 			Restyle();
@@ -745,8 +752,8 @@ namespace LidorSystems.Collector
 			if (e.Button == MouseButtons.Left && (pressed is string || object.Equals(pressed, 'm')) && !dragging && !moving && docking == null
 				&& (Math.Abs(e.X - pressPoint.X) > 4 || Math.Abs(e.Y - pressPoint.Y) > 4))
 			{
-				if (IsWindow && windowState == FormWindowState.Normal)
-					moving = true;
+				if (IsWindow && !floating)
+					moving = windowState == FormWindowState.Normal;
 				else if (ParentBar != null && allowDrag && ParentBar.Appearance != ControlAppearance.Group)
 					dragging = ParentBar.BeginGroupDrag(this);
 				else if (allowDrag && !(Parent is AutoHideBar.AutoHidePanel))
