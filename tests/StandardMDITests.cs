@@ -62,6 +62,60 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RestoringAMaximizedWindowGivesItsWindowTheEarlierBounds()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group3 = G(f, "group3");
+				Rectangle bounds = group3.Bounds;
+				Sample.ClickAt(group3, Sample.Button(group3, 'o'));
+				Sample.ClickAt(group3, Sample.Button(group3, 'o'));
+				Assert.Equal(bounds, group3.Bounds);
+				Assert.Equal(bounds.Size, group3.ClientSize);
+				Sample.Field<RadioButton>(f, "rbTiled").Checked = true;
+				Sample.Click(f, "btnArrange_Click");
+				Rectangle tile = group3.Bounds;
+				Sample.ClickAt(group3, Sample.Button(group3, 'o'));
+				Sample.Click(f, "btnArrange_Click");
+				Assert.Equal(FormWindowState.Normal, group3.WindowState);
+				Assert.Equal(tile, group3.Bounds);
+				Assert.Equal(tile.Size, group3.ClientSize);
+			});
+		}
+
+		[Fact]
+		public void ANewWindowOrAWindowGivenTheFocusComesToTheFront()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Sample.Click(f, "btnAdd_Click");
+				Assert.Same(Added(f, "Group4"), f.Controls[0]);
+				Sample.Click(f, "btnAdd_Click");
+				Assert.Same(Added(f, "Group5"), f.Controls[0]);
+				Group group2 = G(f, "group2");
+				group2.SelectedPage.Focus();
+				Assert.Same(group2, f.Controls[0]);
+			});
+		}
+
+		[Fact]
+		public void DraggingAMaximizedWindowsHeaderLeavesItWhereItIs()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group2 = G(f, "group2"), group3 = G(f, "group3");
+				Sample.ClickAt(group2, Sample.Button(group2, 'o'));
+				Rectangle bounds = group2.Bounds;
+				Point centre = group2.PointToClient(group3.PointToScreen(new Point(group3.Width / 2, group3.Height / 2)));
+				Sample.Drag(group2, new Point(40, 8), centre);
+				Assert.False(group2.IsDisposed);
+				Assert.Equal(2, group3.Pages.Count);
+				Assert.Equal(DockStyle.Fill, group2.Dock);
+				Assert.Equal(bounds, group2.Bounds);
+			});
+		}
+
+		[Fact]
 		public void MinimizeLeavesAHeaderAtTheBottomThatArrangeLeavesAlone()
 		{
 			Sample.Run<Form1>(f =>

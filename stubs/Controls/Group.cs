@@ -173,7 +173,7 @@ namespace LidorSystems.Collector
 				if (value == FormWindowState.Normal)
 				{
 					controlState = ControlState.Normal | ControlState.TopMost;
-					Bounds = restoreBounds;
+					DockAt(DockStyle.None, restoreBounds);
 				}
 				else
 				{
@@ -823,9 +823,12 @@ namespace LidorSystems.Collector
 				Expanded = !expanded;
 		}
 
+		/// <summary>A window group that gets the focus comes to the front.</summary>
 		protected override void OnEnter(EventArgs e)
 		{
 			base.OnEnter(e);
+			if (IsWindow)
+				BringToFront();
 			Invalidate();
 		}
 
