@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -28,6 +29,24 @@ namespace Tests
 				Assert.Equal(new Rectangle(6, 27, bar.Width - 12, 21), G(f, "group1").Bounds);
 				Assert.Equal(58, G(f, "group2").Top);
 				Assert.Equal(bar.Height - 1 - 5, G(f, "group2").Bottom);
+			});
+		}
+
+		[Fact]
+		public void ANewCaptionShowsAtOnceInTheHeaderAndTheGroupsTabIsSizedForIt()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Rectangle header = new Rectangle(0, 0, BarOf(f).Width, 20);
+				Bitmap before = Sample.Shown(BarOf(f));
+				Sample.Field<TextBox>(f, "caption").Text = "Tools";
+				Assert.True(Sample.Differ(before, Sample.Shown(BarOf(f)), header));
+				Sample.Field<ComboBox>(f, "appearance").SelectedItem = "Horizontal";
+				Group group2 = G(f, "group2");
+				int width = Sample.Field<Dictionary<Group, Rectangle>>(BarOf(f), "tabs")[group2].Width;
+				Sample.Field<TextBox>(f, "groupCaption").Text = "LongCaptionName";
+				Assert.Equal("LongCaptionName", group2.Text);
+				Assert.True(Sample.Field<Dictionary<Group, Rectangle>>(BarOf(f), "tabs")[group2].Width > width);
 			});
 		}
 

@@ -186,6 +186,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AGroupsBackgroundImageShowsBehindItsPage()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Page page1 = P(f, "page1");
+				Bitmap red = new Bitmap(8, 8);
+				using (Graphics g = Graphics.FromImage(red)) g.Clear(Color.Red);
+				G(f).BackgroundImage = red;
+				using (Bitmap b = Sample.Shown(page1))
+					Assert.Equal(Color.Red.ToArgb(), b.GetPixel(page1.Width / 2, page1.Height / 2).ToArgb());
+			});
+		}
+
+		[Fact]
 		public void ThePagePanelRenamesTheSelectedPage()
 		{
 			Sample.Run<Form1>(f =>

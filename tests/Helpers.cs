@@ -70,6 +70,26 @@ namespace Tests
 			throw new InvalidOperationException("no button " + glyph);
 		}
 
+		/// <summary>What the screen shows of a control once its pending paints are done.</summary>
+		public static Bitmap Shown(Control c)
+		{
+			Application.DoEvents();
+			Bitmap b = new Bitmap(c.Width, c.Height);
+			using (Graphics g = Graphics.FromImage(b))
+				g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
+			return b;
+		}
+
+		/// <summary>Whether two pictures differ in a part.</summary>
+		public static bool Differ(Bitmap a, Bitmap b, Rectangle part)
+		{
+			for (int x = part.Left; x < part.Right; x++)
+				for (int y = part.Top; y < part.Bottom; y++)
+					if (a.GetPixel(x, y) != b.GetPixel(x, y))
+						return true;
+			return false;
+		}
+
 		/// <summary>The window a control's window stands in, as the windowing system keeps it.</summary>
 		public static IntPtr NativeParent(Control c)
 		{

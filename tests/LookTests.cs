@@ -128,6 +128,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TurningStyleFromParentOffKeepsTheColoursAndVisualStyleShown()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group group2 = Sample.Field<Group>(f, "group2");
+				Choose(f, "visualStyle", "Office2003");
+				Choose(f, "colorScheme", "Sunset");
+				Bitmap before = Paint(group2);
+				Sample.Field<CheckBox>(f, "styleParent").Checked = false;
+				Assert.False(Sample.Differ(before, Paint(group2), new Rectangle(Point.Empty, group2.Size)));
+				Assert.Equal("Sunset", Sample.Field<ComboBox>(f, "groupColorScheme").SelectedItem);
+				Assert.Equal(VisualStyle.Office2003, group2.VisualStyle);
+			});
+		}
+
+		[Fact]
 		public void ATransparentPageLetsTheFormsTextShowThrough()
 		{
 			Sample.Run<GroupFeatures.Form1>(f =>

@@ -70,15 +70,27 @@ namespace LidorSystems.Collector
 			}
 		}
 
-		/// <summary>On, the control paints with its parent's style and its own Style is null; off, it gets its own copy of what it showed.</summary>
+		/// <summary>
+		/// On, the control paints with its parent's style and its own Style is null; off, it gets its
+		/// own copy of what it showed: the style, colour scheme, visual style and theme in force.
+		/// </summary>
 		public bool StyleFromParent
 		{
 			get { return styleFromParent; }
 			set
 			{
+				bool stops = styleFromParent && !value;
+				ColorScheme scheme = CurrentScheme;
+				if (stops)
+				{
+					visualStyle = CurrentVisualStyle;
+					useTheme = CurrentUseTheme;
+				}
 				if (value != styleFromParent)
 					StyleSourceChanging(value);
 				styleFromParent = value;
+				if (stops)
+					CurrentStyle.ColorScheme = scheme;
 				Restyle();
 			}
 		}

@@ -94,6 +94,14 @@ namespace LidorSystems.Collector
 				base.OnPaintBackground(e);
 			Palette palette = Palette;
 			PaintBack(e, palette.BackLight, palette.Back, CurrentPageStyle.BackgroundStyle);
+			Group group = Parent as Group;
+			if (BackgroundImage == null && StyleFromParent && group != null && group.BackgroundImage != null)
+				using (TextureBrush brush = new TextureBrush(group.BackgroundImage))
+				{
+					// The group's image, lying where it lies behind the page.
+					brush.TranslateTransform(-Left, -Top);
+					e.Graphics.FillRectangle(brush, ClientRectangle);
+				}
 			if (containerImage != null)
 				containerImage.Draw(e.Graphics, ClientRectangle);
 			Painter.DrawBorder(e.Graphics, ClientRectangle, BorderStyle, palette.Border);
