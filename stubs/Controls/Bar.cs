@@ -439,13 +439,6 @@ namespace LidorSystems.Collector
 					g.DrawRectangle(pen, dropMark);
 		}
 
-		/// <summary>A new caption shows at once in the header.</summary>
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			Invalidate();
-		}
-
 		// ---------------------------------------------------------------- pointer
 
 		private object HitTest(Point p)

@@ -79,18 +79,19 @@ namespace LidorSystems.Collector
 			get { return styleFromParent; }
 			set
 			{
-				bool stops = styleFromParent && !value;
-				ColorScheme scheme = CurrentScheme;
-				if (stops)
-				{
-					visualStyle = CurrentVisualStyle;
-					useTheme = CurrentUseTheme;
-				}
 				if (value != styleFromParent)
+				{
+					ColorScheme scheme = CurrentScheme;
+					if (!value)
+					{
+						visualStyle = CurrentVisualStyle;
+						useTheme = CurrentUseTheme;
+					}
 					StyleSourceChanging(value);
-				styleFromParent = value;
-				if (stops)
-					CurrentStyle.ColorScheme = scheme;
+					styleFromParent = value;
+					if (!value)
+						CurrentStyle.ColorScheme = scheme;
+				}
 				Restyle();
 			}
 		}
@@ -263,8 +264,26 @@ namespace LidorSystems.Collector
 		{
 			Painter.Fill(e.Graphics, ClientRectangle, light, dark, fill, Alpha);
 			if (BackgroundImage != null)
-				using (TextureBrush brush = new TextureBrush(BackgroundImage))
-					e.Graphics.FillRectangle(brush, ClientRectangle);
+				TileImage(e.Graphics, BackgroundImage, Point.Empty);
+		}
+
+		/// <summary>Tiles an image over the control, its tiles starting at a point of the control.</summary>
+		internal void TileImage(Graphics g, Image image, Point origin)
+		{
+			using (TextureBrush brush = new TextureBrush(image))
+			{
+				brush.TranslateTransform(origin.X, origin.Y);
+				g.FillRectangle(brush, ClientRectangle);
+			}
+		}
+
+		/// <summary>A new caption shows at once, and the collector control holding this one sizes its tabs again.</summary>
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Invalidate();
+			if (Parent is CollectorControl)
+				((CollectorControl)Parent).Restyle();
 		}
 
 		/// <summary>

@@ -823,15 +823,6 @@ namespace LidorSystems.Collector
 				Expanded = !expanded;
 		}
 
-		/// <summary>A new caption shows at once in the header, and in the bar's tab sized again for it.</summary>
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			Invalidate();
-			if (ParentBar != null)
-				ParentBar.UpdateLayout();
-		}
-
 		/// <summary>Pages that take their style from the group show its background image.</summary>
 		protected override void OnBackgroundImageChanged(EventArgs e)
 		{

@@ -82,12 +82,6 @@ namespace LidorSystems.Collector
 				((Group)Parent).Restyle();
 		}
 
-		protected override void OnTextChanged(EventArgs e)
-		{
-			base.OnTextChanged(e);
-			RestyleGroup();
-		}
-
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			if (TransparentMode)
@@ -96,12 +90,7 @@ namespace LidorSystems.Collector
 			PaintBack(e, palette.BackLight, palette.Back, CurrentPageStyle.BackgroundStyle);
 			Group group = Parent as Group;
 			if (BackgroundImage == null && StyleFromParent && group != null && group.BackgroundImage != null)
-				using (TextureBrush brush = new TextureBrush(group.BackgroundImage))
-				{
-					// The group's image, lying where it lies behind the page.
-					brush.TranslateTransform(-Left, -Top);
-					e.Graphics.FillRectangle(brush, ClientRectangle);
-				}
+				TileImage(e.Graphics, group.BackgroundImage, new Point(-Left, -Top));
 			if (containerImage != null)
 				containerImage.Draw(e.Graphics, ClientRectangle);
 			Painter.DrawBorder(e.Graphics, ClientRectangle, BorderStyle, palette.Border);
