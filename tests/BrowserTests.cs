@@ -219,6 +219,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AGroupSlidOutAndPinnedBackKeepsOneWindowPerControl()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Group research = Sample.Field<Group>(f, "groupResearch");
+				LinkLabel services = Sample.Field<LinkLabel>(f, "linkLabel1");
+				IntPtr window = services.Handle;
+				Pin(research);
+				AutoHideBar.AutoHidePanel panel = (AutoHideBar.AutoHidePanel)research.Parent;
+				Sample.ClickAt(panel.ParentBar, new Point(10, 20));
+				Application.DoEvents();
+				Assert.Equal(panel.Handle, Sample.NativeParent(research));
+				Pin(research);
+				Assert.Equal(window, services.Handle);
+			});
+		}
+
+		[Fact]
 		public void ShowingTheBarAgainTakesAnAutoHiddenGroupBackForGood()
 		{
 			Sample.Run<Form1>(f =>

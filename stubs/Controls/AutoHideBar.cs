@@ -40,13 +40,11 @@ namespace LidorSystems.Collector
 				parentBar.Forget((Group)e.Control, this);
 			}
 
-			/// <summary>Under Mono a group's window made before the panel had one stays outside the panel's: it is made anew inside.</summary>
-			protected override void OnHandleCreated(EventArgs e)
+			/// <summary>Under Mono a group's window made while the panel has none stays outside the panel's: the panel makes its own as soon as its form has one.</summary>
+			internal void CreateWindow()
 			{
-				base.OnHandleCreated(e);
-				foreach (Control c in Controls)
-					if (c.IsHandleCreated)
-						((Group)c).RecreateWindow();
+				if (!IsHandleCreated && Parent != null && Parent.IsHandleCreated)
+					CreateHandle();
 			}
 		}
 
@@ -148,8 +146,9 @@ namespace LidorSystems.Collector
 			AutoHidePanel panel = new AutoHidePanel(this);
 			panel.Size = size;
 			group.DockAt(DockStyle.Fill, new Rectangle(Point.Empty, size));
-			panel.Controls.Add(group);
 			Parent.Controls.Add(panel);
+			panel.CreateWindow();
+			panel.Controls.Add(group);
 			panel.BringToFront();
 			groups.Add(group);
 			Restyle();

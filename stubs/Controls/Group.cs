@@ -193,10 +193,12 @@ namespace LidorSystems.Collector
 			}
 		}
 
-		/// <summary>Makes the group's window anew inside its parent's.</summary>
-		internal void RecreateWindow()
+		/// <summary>An auto-hidden group's window is made inside its panel's.</summary>
+		protected override void CreateHandle()
 		{
-			RecreateHandle();
+			if (Parent is AutoHideBar.AutoHidePanel)
+				((AutoHideBar.AutoHidePanel)Parent).CreateWindow();
+			base.CreateHandle();
 		}
 
 		internal Bar ParentBar
