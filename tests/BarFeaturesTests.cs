@@ -51,6 +51,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ANewImageIndexResizesTheGroupsTabAtOnce()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Sample.Field<ComboBox>(f, "appearance").SelectedItem = "Horizontal";
+				Group group2 = G(f, "group2");
+				int width = Sample.Field<Dictionary<Group, Rectangle>>(BarOf(f), "tabs")[group2].Width;
+				Sample.Field<TextBox>(f, "groupImageIndex").Text = "0";
+				Assert.Equal(width + 18, Sample.Field<Dictionary<Group, Rectangle>>(BarOf(f), "tabs")[group2].Width);
+				Sample.Field<TextBox>(f, "groupImageIndex").Text = "-1";
+				Assert.Equal(width, Sample.Field<Dictionary<Group, Rectangle>>(BarOf(f), "tabs")[group2].Width);
+			});
+		}
+
+		[Fact]
 		public void HorizontalShowsOnlyTheSelectedGroupAndSelectionOpensIt()
 		{
 			Sample.Run<Form1>(f =>
