@@ -154,7 +154,7 @@ namespace Tests
 				DragTo(group2, docs, Centre(docs));
 				Assert.Equal(5, docs.Pages.Count);
 				Assert.Same(Sample.Field<Page>(f, "Page3"), docs.Pages[4]);
-				Assert.True(group2.IsDisposed);
+				Assert.Null(group2.Parent);
 				Assert.Equal(1, Sample.Field<Bar>(f, "barTools").Groups.Count);
 			});
 		}

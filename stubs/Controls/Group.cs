@@ -408,7 +408,10 @@ namespace LidorSystems.Collector
 			Restyle();
 		}
 
-		/// <summary>Moves every page to another group as its tabs, and leaves.</summary>
+		/// <summary>
+		/// Moves every page to another group as its tabs, and leaves. The group is disposed with the
+		/// form: under Mono the pointer's release after the drop still reads the group's window.
+		/// </summary>
 		internal void JoinTo(Group target)
 		{
 			foreach (Page page in pages)
@@ -417,8 +420,8 @@ namespace LidorSystems.Collector
 				page.StyleFromParent = true;
 				target.Pages.Add(page);
 			}
+			target.FindForm().Disposed += delegate { Dispose(); };
 			Leave();
-			Dispose();
 		}
 
 		private void Press(char button)
