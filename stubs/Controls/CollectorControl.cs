@@ -277,10 +277,15 @@ namespace LidorSystems.Collector
 			}
 		}
 
-		/// <summary>A new caption shows at once, and the collector control holding this one sizes its tabs again.</summary>
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
+			TabChanged();
+		}
+
+		/// <summary>A new caption or image shows at once, and the collector control holding this one sizes its tabs again.</summary>
+		internal void TabChanged()
+		{
 			Invalidate();
 			if (Parent is CollectorControl)
 				((CollectorControl)Parent).Restyle();

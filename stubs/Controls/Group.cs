@@ -101,7 +101,7 @@ namespace LidorSystems.Collector
 		public DockHintStyle DockHintStyle { get { return dockHintStyle; } set { dockHintStyle = value; } }
 		/// <summary>Where the group sits when it is docked in a bar's layout.</summary>
 		public DockStyle DockStyle { get { return dockStyle; } set { dockStyle = value; } }
-		public int ImageIndex { get { return imageIndex; } set { imageIndex = value; Invalidate(); if (ParentBar != null) ParentBar.Restyle(); } }
+		public int ImageIndex { get { return imageIndex; } set { imageIndex = value; TabChanged(); } }
 
 		public ControlState ControlState
 		{
