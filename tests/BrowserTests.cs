@@ -66,6 +66,10 @@ namespace Tests
 				Assert.True(Docs(f).TabStrip);
 				Assert.Equal("http://www.samplevendor.example/products/collector", BrowserOf(page).LocationURL);
 				Assert.Equal("http://www.samplevendor.example/products/collector", Sample.Field<TextBox>(f, "textBoxAddress").Text);
+				Favorite(f, 2);
+				Favorite(f, 1);
+				Assert.Same(page, Docs(f).SelectedPage);
+				Assert.Equal("http://www.google.com", BrowserOf(Docs(f).Pages[2]).LocationURL);
 			});
 		}
 
@@ -84,19 +88,21 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheToolbarActsOnTheFirstBrowserAndSelectsFavorites()
+		public void TheToolbarActsOnTheSelectedPageAndSelectsFavorites()
 		{
 			Sample.Run<Form1>(f =>
 			{
+				Favorite(f, 1);
 				AxWebBrowser first = Sample.Field<AxWebBrowser>(f, "axWebBrowser1");
-				Toolbar(f, 0);
+				AxWebBrowser shown = BrowserOf(Docs(f).SelectedPage);
 				Toolbar(f, 4);
-				Assert.Equal(AxWebBrowser.HomeAddress, first.LocationURL);
+				Assert.Equal(AxWebBrowser.HomeAddress, shown.LocationURL);
 				Toolbar(f, 0);
-				Assert.Equal("http://www.samplevendor.example", first.LocationURL);
+				Assert.Equal("http://www.samplevendor.example/products/collector", shown.LocationURL);
 				Toolbar(f, 1);
 				Toolbar(f, 6);
-				Assert.Equal(AxWebBrowser.SearchAddress, first.LocationURL);
+				Assert.Equal(AxWebBrowser.SearchAddress, shown.LocationURL);
+				Assert.Equal("http://www.samplevendor.example", first.LocationURL);
 				SideBar(f).SelectedGroup = Sample.Field<Group>(f, "groupHistory");
 				Toolbar(f, 7);
 				Assert.Same(Sample.Field<Group>(f, "groupFavorites"), SideBar(f).SelectedGroup);

@@ -1110,6 +1110,7 @@ namespace Browser
 		{
 			string destination = "";
 			object o = null;
+			int count = groupDocuments.Pages.Count;
 
 			// Get the destination address
 			switch(treeFavorites.SelectedNode.Index)
@@ -1166,13 +1167,13 @@ namespace Browser
 			if (groupDocuments.Pages.Count > 1)
 				groupDocuments.TabStrip = true;	
 
-			// Always navigates the last page in the list. When the switch appended a page, that is
-			// the new page; when it reused a page, the last page is navigated as well.
-			if (groupDocuments.Pages.Count > 0)
-				((AxSHDocVw.AxWebBrowser)(groupDocuments.Pages[groupDocuments.Pages.Count-1].Controls[0])).Navigate(destination, ref o, ref o, ref o, ref o);
-
 			if (!groupDocuments.Visible)
 				groupDocuments.Show();
+
+			// Navigates the page that the switch appended, once the shown group has made its browser;
+			// a reused page was navigated in the switch.
+			if (groupDocuments.Pages.Count > count)
+				((AxSHDocVw.AxWebBrowser)(groupDocuments.Pages[groupDocuments.Pages.Count-1].Controls[0])).Navigate(destination, ref o, ref o, ref o, ref o);
 		}
 
 		// ---------------------------------------------------------------------------------
@@ -1209,9 +1210,12 @@ namespace Browser
 		private void mainToolbar_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
 			// Cases follow the order of mainToolbar.Buttons, with the separator at index 5.
-			// Reordering or inserting buttons in the designer shifts every case. All buttons act
-			// on axWebBrowser1, whichever document page is selected.
+			// Reordering or inserting buttons in the designer shifts every case. The browser
+			// buttons act on the selected document page, or on axWebBrowser1 when none is selected.
 			int n = mainToolbar.Buttons.IndexOf(e.Button);
+			AxSHDocVw.AxWebBrowser browser = this.axWebBrowser1;
+			if (groupDocuments.SelectedPage != null && groupDocuments.SelectedPage.Controls.Count > 0 && groupDocuments.SelectedPage.Controls[0] is AxSHDocVw.AxWebBrowser)
+				browser = (AxSHDocVw.AxWebBrowser)(groupDocuments.SelectedPage.Controls[0]);
 
 	
 			switch(n)
@@ -1221,7 +1225,7 @@ namespace Browser
 					// exception is swallowed so the click does nothing.
 					try
 					{
-						this.axWebBrowser1.GoBack();
+						browser.GoBack();
 					}
 					catch (Exception ex)
 					{}
@@ -1230,29 +1234,29 @@ namespace Browser
 				case 1: //  Forward
 					try
 					{
-						this.axWebBrowser1.GoForward();
+						browser.GoForward();
 					}
 					catch (Exception ex)
 					{}
 					break;
 
 				case 2: //  Stop
-					this.axWebBrowser1.Stop();
+					browser.Stop();
 					break;
 
 				case 3: // Refresh
 					object vRefreshLevel = null;
-					this.axWebBrowser1.Refresh2(ref vRefreshLevel);
+					browser.Refresh2(ref vRefreshLevel);
 					break;
 
 				case 4: // Home
-					this.axWebBrowser1.GoHome();
+					browser.GoHome();
 					break;
 				case 5: // Separator				
 					break;
 
 				case 6: // Search
-					this.axWebBrowser1.GoSearch();
+					browser.GoSearch();
 					break;
 
 				case 7: // Favorites
