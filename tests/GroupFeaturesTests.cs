@@ -162,6 +162,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnOutOfRangeNumberIsRefusedAndItsDefaultApplied()
+		{
+			Sample.Run<Form1>(f =>
+			{
+				Sample.Answering(() => Sample.Field<TextBox>(f, "padding").Text = "999");
+				Assert.Equal("3", Sample.Field<TextBox>(f, "padding").Text);
+				Assert.Equal(3, G(f).Style.PagePadding);
+				Sample.Answering(() => Sample.Field<TextBox>(f, "spacing").Text = "999");
+				Assert.Equal(2, G(f).Style.PageSpacing);
+				Sample.Answering(() => Sample.Field<TextBox>(f, "imageIndex").Text = "99");
+				Assert.Equal(-1, P(f, "page2").ImageIndex);
+				Sample.Answering(() => Sample.Field<TextBox>(f, "pageImageIndex").Text = "99");
+				Assert.Equal(-1, P(f, "page1").ImageIndex);
+			});
+		}
+
+		[Fact]
 		public void AContainerImageIsDrawnAtItsAlignmentWithItsAlpha()
 		{
 			Sample.Run<Form1>(f =>

@@ -96,6 +96,21 @@ namespace Tests
 			return (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetParent", All).Invoke(null, new object[] { c.Handle, false });
 		}
 
+		/// <summary>Runs an action that shows a message box, and closes the box as its user would.</summary>
+		public static void Answering(Action action)
+		{
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form open in Application.OpenForms)
+						if (open.Modal) { open.Close(); break; }
+				};
+				timer.Start();
+				action();
+			}
+		}
+
 		/// <summary>Shows the form (so Load runs), pumps its events, runs the test body, then closes it.</summary>
 		public static void Run<TForm>(Action<TForm> body) where TForm : Form, new()
 		{

@@ -1418,7 +1418,8 @@ namespace GroupFeatures
 				}
 				// Shrinks every side by 20, so a 264 x 142 page area becomes 224 x 102.
 				_rectF.Inflate(-20, -20);
-				e.Graphics.DrawString("If you can see this text you are looking through the page", this.Font, new SolidBrush(Color.Black), _rectF, _format);
+				e.Graphics.DrawString("If you can see this text you are looking through the page", this.Font, Brushes.Black, _rectF, _format);
+				_format.Dispose();
 			}
 			// Runs after the text is drawn, so Paint handlers of the form draw over it.
 			base.OnPaint(e);
@@ -1960,7 +1961,8 @@ namespace GroupFeatures
 					if(_value<0 || _value>255)
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-						// Writing Text raises this handler again with "3".
+						// Writing Text raises this handler again with "3", and this call applies 3 too.
+						_value = 3;
 						padding.Text = "3";
 					}
 				}
@@ -1983,6 +1985,7 @@ namespace GroupFeatures
 					if(_value<0 || _value>255)
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						_value = 2;
 						spacing.Text = "2";
 					}
 				}
@@ -2030,6 +2033,7 @@ namespace GroupFeatures
 					if(_value<-1 || _value>imageList1.Images.Count-1)
 					{
 						MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						_value = -1;
 						imageIndex.Text = "-1";
 					}
 				}
@@ -2186,6 +2190,7 @@ namespace GroupFeatures
 						if(_value<-1 || _value>imageList1.Images.Count-1)
 						{
 							MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							_value = -1;
 							pageImageIndex.Text = "-1";
 						}
 					}
