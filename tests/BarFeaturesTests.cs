@@ -244,6 +244,10 @@ namespace Tests
 				Assert.Equal(0, G(f, "group2").ImageIndex);
 				Sample.Field<TextBox>(f, "tabsImageIndex").Text = "0";
 				Assert.Equal(0, Sample.Field<Page>(f, "page2").ImageIndex);
+				Sample.Answering(() => Sample.Field<TextBox>(f, "imageIndex").Text = "99");
+				Assert.Equal(-1, G(f, "group2").ImageIndex);
+				Sample.Answering(() => Sample.Field<TextBox>(f, "tabsImageIndex").Text = "99");
+				Assert.Equal(-1, Sample.Field<Page>(f, "page2").ImageIndex);
 			});
 		}
 

@@ -2266,7 +2266,7 @@ namespace BarFeatures
 				// tabStrip_CheckedChanged also sets tabMode.Enabled, so the two handlers must
 				// agree on when tabMode is usable.
 				tabStrip.Enabled = status;
-				tabMode.Enabled = status;
+				tabMode.Enabled = status && tabStrip.Checked;
 			}
 		}
 
@@ -2338,6 +2338,7 @@ namespace BarFeatures
 					if (value < 0 || value > 255)
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						value = 3;
 						padding.Text = "3";
 					}
 				}
@@ -2359,6 +2360,7 @@ namespace BarFeatures
 					if (value < 0 || value > 255)
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						value = 2;
 						spacing.Text = "2";
 					}
 				}
@@ -2407,6 +2409,7 @@ namespace BarFeatures
 					if (value < -1 || value > imageList1.Images.Count - 1)
 					{
 						MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+						value = -1;
 						imageIndex.Text = "-1";
 					}
 				}
@@ -2559,6 +2562,7 @@ namespace BarFeatures
 						if (value < -1 || value > imageList1.Images.Count - 1)
 						{
 							MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							value = -1;
 							groupImageIndex.Text = "-1";
 						}
 					}
@@ -2859,6 +2863,7 @@ namespace BarFeatures
 						if (value < 0 || value > 255)
 						{
 							MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							value = 3;
 							pagePadding.Text = "3";
 						}
 					}
@@ -2883,6 +2888,7 @@ namespace BarFeatures
 						if (value < 0 || value > 255)
 						{
 							MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							value = 2;
 							pageSpacing.Text = "2";
 						}
 					}
@@ -2939,6 +2945,7 @@ namespace BarFeatures
 						if (value < -1 || value > imageList1.Images.Count - 1)
 						{
 							MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+							value = -1;
 							tabsImageIndex.Text = "-1";
 						}
 					}
