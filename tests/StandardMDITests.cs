@@ -151,6 +151,11 @@ namespace Tests
 				Assert.False(group4.Style.ContextMenuButton);
 				Assert.Equal("Page1", group4.SelectedPage.Text);
 				Sample.Button(group4, '_');
+				Sample.Field<ComboBox>(f, "visualStyle").SelectedIndex = -1;
+				Sample.Field<ComboBox>(f, "colorScheme").SelectedIndex = -1;
+				Sample.Click(f, "btnAdd_Click");
+				Assert.Equal(VisualStyle.Default, Added(f, "Group5").VisualStyle);
+				Assert.Equal(ColorScheme.Default, Added(f, "Group5").Style.ColorScheme);
 			});
 		}
 

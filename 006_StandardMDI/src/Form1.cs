@@ -792,7 +792,7 @@ namespace StandardMDI
 			LidorSystems.Collector.Style.VisualStyle VS = LidorSystems.Collector.Style.VisualStyle.Default;
 
 			// Get Style
-			switch (this.visualStyle.SelectedItem.ToString())
+			switch (Convert.ToString(this.visualStyle.SelectedItem))
 			{
 				case "Default":
 					VS = LidorSystems.Collector.Style.VisualStyle.Default;
@@ -871,7 +871,7 @@ namespace StandardMDI
 		{
 			LidorSystems.Collector.Style.ColorScheme CS = LidorSystems.Collector.Style.ColorScheme.Default;
 
-			string cs = colorScheme.SelectedItem.ToString();
+			string cs = Convert.ToString(colorScheme.SelectedItem);
 			// Get ColorScheme
 			switch (cs)
 			{
