@@ -65,6 +65,11 @@ namespace Tests
 				Assert.Equal(Group1(f).Bottom, group3.Top);
 				Assert.Equal(VisualStyle.VS2005, group3.VisualStyle);
 				Assert.Equal(ColorScheme.Sea, group3.Style.ColorScheme);
+				Sample.Field<ComboBox>(f, "visualStyle").SelectedIndex = -1;
+				Sample.Field<ComboBox>(f, "colorScheme").SelectedIndex = -1;
+				Sample.Click(f, "btnCreateHorizontal_Click");
+				Assert.Equal(VisualStyle.Default, Added(f, "Group4").VisualStyle);
+				Assert.Equal(ColorScheme.Default, Added(f, "Group4").Style.ColorScheme);
 			});
 		}
 

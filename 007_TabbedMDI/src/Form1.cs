@@ -405,7 +405,7 @@ namespace TabbedMDI
 		private VisualStyle GetCurrentVisualStyle()
 		{
 			VisualStyle visualStyle = VisualStyle.Default;
-			switch(this.visualStyle.SelectedItem.ToString())
+			switch(Convert.ToString(this.visualStyle.SelectedItem))
 			{
 				case "Default": visualStyle = VisualStyle.Default; break;
 				case "Classic": visualStyle = VisualStyle.Classic; break;
@@ -445,7 +445,7 @@ namespace TabbedMDI
 		private ColorScheme GetCurrentColorScheme()
 		{
 			ColorScheme colorScheme = ColorScheme.Default;
-			switch(this.colorScheme.SelectedItem.ToString())
+			switch(Convert.ToString(this.colorScheme.SelectedItem))
 			{
 				case "Carrot": colorScheme = ColorScheme.Carrot; break;
 				case "Coral": colorScheme = ColorScheme.Coral; break;
