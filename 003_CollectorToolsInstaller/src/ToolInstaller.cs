@@ -97,6 +97,7 @@ namespace CollectorToolsInstaller
    			if(stateSaver != null)
 			{
 
+				EnvDTE.DTE visualStudio_DTE = null;
 				// Any failure in this block is discarded, including an unknown ProgID, so Install
 				// still completes.
 				try
@@ -110,7 +111,7 @@ namespace CollectorToolsInstaller
 					
 					//Instant Visual Studio
 					Type visualStudioType = Type.GetTypeFromProgID(DTEProgID);
-					EnvDTE.DTE visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
+					visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
 					
 					//Find toolbox
 					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
@@ -140,7 +141,15 @@ namespace CollectorToolsInstaller
 					visualStudio_DTE.Quit();
 					visualStudio_DTE = null;
 				}
-				catch{}
+				catch
+				{
+					// A failed step after the IDE instance started still closes it.
+					if(visualStudio_DTE != null)
+					{
+						try { visualStudio_DTE.Quit(); }
+						catch{}
+					}
+				}
 			}
 		}
 
@@ -160,6 +169,7 @@ namespace CollectorToolsInstaller
 				string FileToAdd = this.Context.Parameters ["AssemblyFile"];
 				string DTEProgID = GetEnumDescription(DTEVersion.VS2003);
 
+				EnvDTE.DTE visualStudio_DTE = null;
 				try
 				{
 					//Remove satellite assembly from GAC
@@ -171,7 +181,7 @@ namespace CollectorToolsInstaller
 
 					//Instant Visual Studio
 					Type visualStudioType = Type.GetTypeFromProgID(DTEProgID);
-					EnvDTE.DTE visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
+					visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
 					
 					//Find toolbox
 					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
@@ -189,7 +199,15 @@ namespace CollectorToolsInstaller
 					visualStudio_DTE.Quit();
 					visualStudio_DTE = null;
 				}
-				catch{}
+				catch
+				{
+					// A failed step after the IDE instance started still closes it.
+					if(visualStudio_DTE != null)
+					{
+						try { visualStudio_DTE.Quit(); }
+						catch{}
+					}
+				}
 			}
 		}
 	}
