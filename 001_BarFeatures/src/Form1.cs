@@ -1640,7 +1640,7 @@ namespace BarFeatures
 																		"",
 																		""
 																	}, eventList.Items.Count));
-				((System.ComponentModel.CancelEventArgs) ce).Cancel = true;
+				ce.Cancel = true;
 			}
 			else if (ce.CollectorObject is Group)
 			{
