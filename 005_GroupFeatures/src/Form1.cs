@@ -1410,15 +1410,15 @@ namespace GroupFeatures
 				_format.LineAlignment = StringAlignment.Center;
 
 				// Falls back to the whole group's bounds when no page is selected.
-				Rectangle _rectF = groupSample.Bounds;
+				Rectangle _rect = groupSample.Bounds;
 				if(groupSample.SelectedPage != null)
 				{
-					_rectF = groupSample.SelectedPage.Bounds;
-					_rectF.Y += 10;
+					_rect = groupSample.SelectedPage.Bounds;
+					_rect.Y += 10;
 				}
 				// Shrinks every side by 20, so a 264 x 142 page area becomes 224 x 102.
-				_rectF.Inflate(-20, -20);
-				e.Graphics.DrawString("If you can see this text you are looking through the page", this.Font, Brushes.Black, _rectF, _format);
+				_rect.Inflate(-20, -20);
+				e.Graphics.DrawString("If you can see this text you are looking through the page", this.Font, Brushes.Black, _rect, _format);
 				_format.Dispose();
 			}
 			// Runs after the text is drawn, so Paint handlers of the form draw over it.
