@@ -871,9 +871,8 @@ namespace StandardMDI
 		{
 			LidorSystems.Collector.Style.ColorScheme CS = LidorSystems.Collector.Style.ColorScheme.Default;
 
-			string cs = Convert.ToString(colorScheme.SelectedItem);
 			// Get ColorScheme
-			switch (cs)
+			switch (Convert.ToString(colorScheme.SelectedItem))
 			{
 				case "Carrot":
 					CS = LidorSystems.Collector.Style.ColorScheme.Carrot;
