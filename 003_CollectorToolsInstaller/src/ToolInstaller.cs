@@ -114,7 +114,7 @@ namespace CollectorToolsInstaller
 					visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
 					
 					//Find toolbox
-					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
 					
 					//Get toolbox object
 					EnvDTE.ToolBox toolBox = (EnvDTE.ToolBox) toolboxWindow.Object;
@@ -184,7 +184,7 @@ namespace CollectorToolsInstaller
 					visualStudio_DTE = (EnvDTE.DTE) Activator.CreateInstance(visualStudioType);
 					
 					//Find toolbox
-					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+					EnvDTE.Window toolboxWindow = visualStudio_DTE.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
 					
 					//Get toolbox object
 					EnvDTE.ToolBox toolBox = (EnvDTE.ToolBox) toolboxWindow.Object;
